@@ -1,0 +1,27 @@
+using ConversorMultimediaFfmpeg.Video;
+
+namespace RalmeTec.OpcionesConversion.Video
+{
+    /// <summary>
+    /// Conversión a video-mp4 con los mismos datos que el MC mientras no se reciba el XML con las opciones avanzadas.
+    /// </summary>
+    public class mp4 : OpcionesConversionVideo
+    {
+        public mp4()
+        {
+            // Container and codec are chosen independently, so the H.264-named container carries
+            // an mpeg4 video stream.
+            formatoVideo = EFormatoVideo.mp4_h264;
+            codecVideo = ECodecVideo.mpeg4;
+            tamanyoVideo = ETamanyoVideo.ancho_alto;
+            // Width and height stay 0 under the width/height size mode; change them together.
+            anchoVideo = 0;
+            altoVideo = 0;
+            frameRate = EFrameRateVideo.original;
+            canalesAudio = ECanalesAudio.original;
+            formatoAudio = EFormatoAudio.aac;
+            bitRateAudio = EBitrateAudio.k128;
+            frecuenciaMuestreo = EFrecuenciaMuestreoAudio.Hz44; 
+        }
+    }
+}
