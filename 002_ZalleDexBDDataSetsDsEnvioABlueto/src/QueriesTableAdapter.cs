@@ -1,7 +1,7 @@
 namespace ZalleDexBD.DataSets.DsEnvioABluetoothTableAdapters {
     using System;
     using System.Data;
-    using System.Data.OleDb;
+    using System.Data.Odbc;
     using System.Diagnostics;
 
     /// <summary>
@@ -40,63 +40,63 @@ namespace ZalleDexBD.DataSets.DsEnvioABluetoothTableAdapters {
             // is timeout. Reordering these without changing the matching index in each public
             // method would run the wrong statement.
             this._commandCollection = new global::System.Data.IDbCommand[5];
-            // Each command gets its own OleDbConnection built from the same connection string, so
+            // Each command gets its own OdbcConnection built from the same connection string, so
             // the five commands never share an open connection.
-            this._commandCollection[0] = new global::System.Data.OleDb.OleDbCommand();
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[0])).Connection = new global::System.Data.OleDb.OleDbConnection(global::ZalleDexBD.Properties.Settings.Default.ZalleDexConnectionString1);
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[0])).CommandText = "UPDATE    CONTACTO\r\nSET              enviado = 0, rechazado = 0, ningunFormatoVal" +
+            this._commandCollection[0] = new global::System.Data.Odbc.OdbcCommand();
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[0])).Connection = new global::System.Data.Odbc.OdbcConnection(global::ZalleDexBD.Properties.Settings.Default.ZalleDexConnectionString1);
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[0])).CommandText = "UPDATE    CONTACTO\r\nSET              enviado = 0, rechazado = 0, ningunFormatoVal" +
                 "ido = 0, error = 1, descripcionError = ?, numeroIntentos = ?, timeout = 0, numero" +
                 "IntentosError = ?,enviadoAcentral = 0\r\nWHERE     (idCampanya = ?) AND (direccionTe" +
                 "rminal = ?)";
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[0])).CommandType = global::System.Data.CommandType.Text;
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[0])).Parameters.Add(new global::System.Data.OleDb.OleDbParameter("descripcionError", global::System.Data.OleDb.OleDbType.WChar, 150, global::System.Data.ParameterDirection.Input, 0, 0, "descripcionError", global::System.Data.DataRowVersion.Current, false, null));
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[0])).Parameters.Add(new global::System.Data.OleDb.OleDbParameter("numeroIntentos", global::System.Data.OleDb.OleDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "numeroIntentos", global::System.Data.DataRowVersion.Current, false, null));
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[0])).Parameters.Add(new global::System.Data.OleDb.OleDbParameter("numeroIntentosError", global::System.Data.OleDb.OleDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "numeroIntentosError", global::System.Data.DataRowVersion.Current, false, null));
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[0])).Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Original_idCampanya", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, 0, 0, "idCampanya", global::System.Data.DataRowVersion.Original, false, null));
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[0])).Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Original_direccionTerminal", global::System.Data.OleDb.OleDbType.WChar, 20, global::System.Data.ParameterDirection.Input, 0, 0, "direccionTerminal", global::System.Data.DataRowVersion.Original, false, null));
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[0])).CommandType = global::System.Data.CommandType.Text;
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[0])).Parameters.Add(new global::System.Data.Odbc.OdbcParameter("descripcionError", global::System.Data.Odbc.OdbcType.NVarChar, 150, global::System.Data.ParameterDirection.Input, 0, 0, "descripcionError", global::System.Data.DataRowVersion.Current, false, null));
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[0])).Parameters.Add(new global::System.Data.Odbc.OdbcParameter("numeroIntentos", global::System.Data.Odbc.OdbcType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "numeroIntentos", global::System.Data.DataRowVersion.Current, false, null));
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[0])).Parameters.Add(new global::System.Data.Odbc.OdbcParameter("numeroIntentosError", global::System.Data.Odbc.OdbcType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "numeroIntentosError", global::System.Data.DataRowVersion.Current, false, null));
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[0])).Parameters.Add(new global::System.Data.Odbc.OdbcParameter("Original_idCampanya", global::System.Data.Odbc.OdbcType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "idCampanya", global::System.Data.DataRowVersion.Original, false, null));
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[0])).Parameters.Add(new global::System.Data.Odbc.OdbcParameter("Original_direccionTerminal", global::System.Data.Odbc.OdbcType.NVarChar, 20, global::System.Data.ParameterDirection.Input, 0, 0, "direccionTerminal", global::System.Data.DataRowVersion.Original, false, null));
             // Rejection sets rechazado = 1 and clears the other outcome flags, so a contact row
             // carries a single outcome flag after any of the status updates.
-            this._commandCollection[1] = new global::System.Data.OleDb.OleDbCommand();
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[1])).Connection = new global::System.Data.OleDb.OleDbConnection(global::ZalleDexBD.Properties.Settings.Default.ZalleDexConnectionString1);
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[1])).CommandText = "update contacto set enviado = 0,rechazado = 1,ningunFormatoValido = 0,error = 0, " +
+            this._commandCollection[1] = new global::System.Data.Odbc.OdbcCommand();
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[1])).Connection = new global::System.Data.Odbc.OdbcConnection(global::ZalleDexBD.Properties.Settings.Default.ZalleDexConnectionString1);
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[1])).CommandText = "update contacto set enviado = 0,rechazado = 1,ningunFormatoValido = 0,error = 0, " +
                 "descripcionError = ? ,numeroIntentos = ?,timeOut=0,numeroIntentosError = ?,envia" +
                 "doAcentral = 0\r\n where idCampanya = ?  and direccionTerminal = ?";
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[1])).CommandType = global::System.Data.CommandType.Text;
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[1])).Parameters.Add(new global::System.Data.OleDb.OleDbParameter("descripcionError", global::System.Data.OleDb.OleDbType.WChar, 150, global::System.Data.ParameterDirection.Input, 0, 0, "descripcionError", global::System.Data.DataRowVersion.Current, false, null));
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[1])).Parameters.Add(new global::System.Data.OleDb.OleDbParameter("numeroIntentos", global::System.Data.OleDb.OleDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "numeroIntentos", global::System.Data.DataRowVersion.Current, false, null));
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[1])).Parameters.Add(new global::System.Data.OleDb.OleDbParameter("numeroIntentosError", global::System.Data.OleDb.OleDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "numeroIntentosError", global::System.Data.DataRowVersion.Current, false, null));
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[1])).Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Original_idCampanya", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, 0, 0, "idCampanya", global::System.Data.DataRowVersion.Original, false, null));
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[1])).Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Original_direccionTerminal", global::System.Data.OleDb.OleDbType.WChar, 20, global::System.Data.ParameterDirection.Input, 0, 0, "direccionTerminal", global::System.Data.DataRowVersion.Original, false, null));
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[1])).CommandType = global::System.Data.CommandType.Text;
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[1])).Parameters.Add(new global::System.Data.Odbc.OdbcParameter("descripcionError", global::System.Data.Odbc.OdbcType.NVarChar, 150, global::System.Data.ParameterDirection.Input, 0, 0, "descripcionError", global::System.Data.DataRowVersion.Current, false, null));
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[1])).Parameters.Add(new global::System.Data.Odbc.OdbcParameter("numeroIntentos", global::System.Data.Odbc.OdbcType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "numeroIntentos", global::System.Data.DataRowVersion.Current, false, null));
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[1])).Parameters.Add(new global::System.Data.Odbc.OdbcParameter("numeroIntentosError", global::System.Data.Odbc.OdbcType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "numeroIntentosError", global::System.Data.DataRowVersion.Current, false, null));
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[1])).Parameters.Add(new global::System.Data.Odbc.OdbcParameter("Original_idCampanya", global::System.Data.Odbc.OdbcType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "idCampanya", global::System.Data.DataRowVersion.Original, false, null));
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[1])).Parameters.Add(new global::System.Data.Odbc.OdbcParameter("Original_direccionTerminal", global::System.Data.Odbc.OdbcType.NVarChar, 20, global::System.Data.ParameterDirection.Input, 0, 0, "direccionTerminal", global::System.Data.DataRowVersion.Original, false, null));
             // The sent update takes no description or attempt counts, so whatever descripcionError
             // and attempt values the row already holds are left unchanged.
-            this._commandCollection[2] = new global::System.Data.OleDb.OleDbCommand();
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[2])).Connection = new global::System.Data.OleDb.OleDbConnection(global::ZalleDexBD.Properties.Settings.Default.ZalleDexConnectionString1);
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[2])).CommandText = "UPDATE    CONTACTO\r\nSET              enviado = 1, rechazado = 0, ningunFormatoValido =" +
+            this._commandCollection[2] = new global::System.Data.Odbc.OdbcCommand();
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[2])).Connection = new global::System.Data.Odbc.OdbcConnection(global::ZalleDexBD.Properties.Settings.Default.ZalleDexConnectionString1);
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[2])).CommandText = "UPDATE    CONTACTO\r\nSET              enviado = 1, rechazado = 0, ningunFormatoValido =" +
                 " 0, error = 0, timeout = 0,enviadoAcentral = 0\r\nWHERE     (idCampanya = ?) AND (" +
                 "direccionTerminal = ?)";
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[2])).CommandType = global::System.Data.CommandType.Text;
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[2])).Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Original_idCampanya", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, 0, 0, "idCampanya", global::System.Data.DataRowVersion.Original, false, null));
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[2])).Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Original_direccionTerminal", global::System.Data.OleDb.OleDbType.WChar, 20, global::System.Data.ParameterDirection.Input, 0, 0, "direccionTerminal", global::System.Data.DataRowVersion.Original, false, null));
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[2])).CommandType = global::System.Data.CommandType.Text;
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[2])).Parameters.Add(new global::System.Data.Odbc.OdbcParameter("Original_idCampanya", global::System.Data.Odbc.OdbcType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "idCampanya", global::System.Data.DataRowVersion.Original, false, null));
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[2])).Parameters.Add(new global::System.Data.Odbc.OdbcParameter("Original_direccionTerminal", global::System.Data.Odbc.OdbcType.NVarChar, 20, global::System.Data.ParameterDirection.Input, 0, 0, "direccionTerminal", global::System.Data.DataRowVersion.Original, false, null));
             // The single "?" compares against cabeceraDireccion, the address prefix stored per
             // phone model; the parameter is declared 10 characters wide.
-            this._commandCollection[3] = new global::System.Data.OleDb.OleDbCommand();
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[3])).Connection = new global::System.Data.OleDb.OleDbConnection(global::ZalleDexBD.Properties.Settings.Default.ZalleDexConnectionString1);
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[3])).CommandText = "SELECT     userAgent\r\nFROM         MODELO\r\nWHERE     (cabeceraDireccion = ?)";
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[3])).CommandType = global::System.Data.CommandType.Text;
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[3])).Parameters.Add(new global::System.Data.OleDb.OleDbParameter("cabeceraDireccion", global::System.Data.OleDb.OleDbType.WChar, 10, global::System.Data.ParameterDirection.Input, 0, 0, "cabeceraDireccion", global::System.Data.DataRowVersion.Current, false, null));
+            this._commandCollection[3] = new global::System.Data.Odbc.OdbcCommand();
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[3])).Connection = new global::System.Data.Odbc.OdbcConnection(global::ZalleDexBD.Properties.Settings.Default.ZalleDexConnectionString1);
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[3])).CommandText = "SELECT     userAgent\r\nFROM         MODELO\r\nWHERE     (cabeceraDireccion = ?)";
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[3])).CommandType = global::System.Data.CommandType.Text;
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[3])).Parameters.Add(new global::System.Data.Odbc.OdbcParameter("cabeceraDireccion", global::System.Data.Odbc.OdbcType.NVarChar, 10, global::System.Data.ParameterDirection.Input, 0, 0, "cabeceraDireccion", global::System.Data.DataRowVersion.Current, false, null));
             // Timeout sets timeout = 1 and clears enviado, rechazado, ningunFormatoValido and
             // error, in the same way as the other status updates.
-            this._commandCollection[4] = new global::System.Data.OleDb.OleDbCommand();
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[4])).Connection = new global::System.Data.OleDb.OleDbConnection(global::ZalleDexBD.Properties.Settings.Default.ZalleDexConnectionString1);
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[4])).CommandText = "update contacto set  timeout = 1,enviado = 0,rechazado = 0,ningunFormatoValido = " +
+            this._commandCollection[4] = new global::System.Data.Odbc.OdbcCommand();
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[4])).Connection = new global::System.Data.Odbc.OdbcConnection(global::ZalleDexBD.Properties.Settings.Default.ZalleDexConnectionString1);
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[4])).CommandText = "update contacto set  timeout = 1,enviado = 0,rechazado = 0,ningunFormatoValido = " +
                 "0,error = 0, descripcionError = ? ,numeroIntentos = ?,numeroIntentosError = ?,en" +
                 "viadoAcentral = 0 \r\nwhere idCampanya = ?  and direccionTerminal = ?";
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[4])).CommandType = global::System.Data.CommandType.Text;
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[4])).Parameters.Add(new global::System.Data.OleDb.OleDbParameter("descripcionError", global::System.Data.OleDb.OleDbType.WChar, 150, global::System.Data.ParameterDirection.Input, 0, 0, "descripcionError", global::System.Data.DataRowVersion.Current, false, null));
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[4])).Parameters.Add(new global::System.Data.OleDb.OleDbParameter("numeroIntentos", global::System.Data.OleDb.OleDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "numeroIntentos", global::System.Data.DataRowVersion.Current, false, null));
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[4])).Parameters.Add(new global::System.Data.OleDb.OleDbParameter("numeroIntentosError", global::System.Data.OleDb.OleDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "numeroIntentosError", global::System.Data.DataRowVersion.Current, false, null));
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[4])).Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Original_idCampanya", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, 0, 0, "idCampanya", global::System.Data.DataRowVersion.Original, false, null));
-            ((global::System.Data.OleDb.OleDbCommand)(this._commandCollection[4])).Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Original_direccionTerminal", global::System.Data.OleDb.OleDbType.WChar, 20, global::System.Data.ParameterDirection.Input, 0, 0, "direccionTerminal", global::System.Data.DataRowVersion.Original, false, null));
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[4])).CommandType = global::System.Data.CommandType.Text;
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[4])).Parameters.Add(new global::System.Data.Odbc.OdbcParameter("descripcionError", global::System.Data.Odbc.OdbcType.NVarChar, 150, global::System.Data.ParameterDirection.Input, 0, 0, "descripcionError", global::System.Data.DataRowVersion.Current, false, null));
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[4])).Parameters.Add(new global::System.Data.Odbc.OdbcParameter("numeroIntentos", global::System.Data.Odbc.OdbcType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "numeroIntentos", global::System.Data.DataRowVersion.Current, false, null));
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[4])).Parameters.Add(new global::System.Data.Odbc.OdbcParameter("numeroIntentosError", global::System.Data.Odbc.OdbcType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "numeroIntentosError", global::System.Data.DataRowVersion.Current, false, null));
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[4])).Parameters.Add(new global::System.Data.Odbc.OdbcParameter("Original_idCampanya", global::System.Data.Odbc.OdbcType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "idCampanya", global::System.Data.DataRowVersion.Original, false, null));
+            ((global::System.Data.Odbc.OdbcCommand)(this._commandCollection[4])).Parameters.Add(new global::System.Data.Odbc.OdbcParameter("Original_direccionTerminal", global::System.Data.Odbc.OdbcType.NVarChar, 20, global::System.Data.ParameterDirection.Input, 0, 0, "direccionTerminal", global::System.Data.DataRowVersion.Original, false, null));
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -106,7 +106,7 @@ namespace ZalleDexBD.DataSets.DsEnvioABluetoothTableAdapters {
         public virtual int PonerContactoError(string descripcionError, int numeroIntentos, int numeroIntentosError, int Original_idCampanya, string Original_direccionTerminal) {
             // Binds the five positional parameters in the same order as the "?" marks in the error
             // update and runs it.
-            OleDbCommand command = ((global::System.Data.OleDb.OleDbCommand)(this.CommandCollection[0]));
+            OdbcCommand command = ((global::System.Data.Odbc.OdbcCommand)(this.CommandCollection[0]));
             // A null description is stored as a database NULL rather than rejected; only the
             // terminal address is mandatory.
             if ((descripcionError == null)) {
@@ -158,7 +158,7 @@ namespace ZalleDexBD.DataSets.DsEnvioABluetoothTableAdapters {
         public virtual int PonerContactoRechazo(string descripcionError, int numeroIntentos, int numeroIntentosError, int Original_idCampanya, string Original_direccionTerminal) {
             // Same binding and connection handling as PonerContactoError, but it runs slot 1 and
             // marks the contact as rejected.
-            OleDbCommand command = ((global::System.Data.OleDb.OleDbCommand)(this.CommandCollection[1]));
+            OdbcCommand command = ((global::System.Data.Odbc.OdbcCommand)(this.CommandCollection[1]));
             if ((descripcionError == null)) {
                 command.Parameters[0].Value = global::System.DBNull.Value;
             }
@@ -200,7 +200,7 @@ namespace ZalleDexBD.DataSets.DsEnvioABluetoothTableAdapters {
         public virtual int PonerContactoEnviado(int Original_idCampanya, string Original_direccionTerminal) {
             // Only the two key parameters exist for this command, so the campaign id goes in index
             // 0 and the address in index 1, unlike the five-parameter updates.
-            OleDbCommand command = ((global::System.Data.OleDb.OleDbCommand)(this.CommandCollection[2]));
+            OdbcCommand command = ((global::System.Data.Odbc.OdbcCommand)(this.CommandCollection[2]));
             command.Parameters[0].Value = ((int)(Original_idCampanya));
             if ((Original_direccionTerminal == null)) {
                 throw new global::System.ArgumentNullException("Original_direccionTerminal");
@@ -234,7 +234,7 @@ namespace ZalleDexBD.DataSets.DsEnvioABluetoothTableAdapters {
         public virtual string ObtenerUserAgent(string cabeceraDireccion) {
             // Returns the userAgent of the phone model whose cabeceraDireccion equals the given
             // prefix.
-            OleDbCommand command = ((global::System.Data.OleDb.OleDbCommand)(this.CommandCollection[3]));
+            OdbcCommand command = ((global::System.Data.Odbc.OdbcCommand)(this.CommandCollection[3]));
             // A null prefix throws instead of being sent as NULL, because a NULL comparison in the
             // WHERE clause would never match.
             if ((cabeceraDireccion == null)) {
@@ -280,7 +280,7 @@ namespace ZalleDexBD.DataSets.DsEnvioABluetoothTableAdapters {
         public virtual int PonerContactoTimeout(string descripcionError, int numeroIntentos, int numeroIntentosError, int Original_idCampanya, string Original_direccionTerminal) {
             // Uses slot 4 with the same five positional parameters and the same order as the error
             // and rejection updates.
-            OleDbCommand command = ((global::System.Data.OleDb.OleDbCommand)(this.CommandCollection[4]));
+            OdbcCommand command = ((global::System.Data.Odbc.OdbcCommand)(this.CommandCollection[4]));
             // As in the other updates, a null description is written as a database NULL.
             if ((descripcionError == null)) {
                 command.Parameters[0].Value = global::System.DBNull.Value;
