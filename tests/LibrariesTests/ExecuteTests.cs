@@ -7,12 +7,14 @@ namespace LibrariesTests
 	public class ExecuteTests
 	{
 		[Fact]
-		public void ExecComando_EsperandoFin_ElProgramaYaHaTerminado()
+		public void ExecComando_EsperaAlProgramaSoloCuandoSeLePide()
 		{
 			string marca = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-			new Execute().ExecComando("touch", marca, true);
-			Assert.True(File.Exists(marca));
-			File.Delete(marca);
+			new Execute().ExecComando("sh", "-c \"sleep 1; touch " + marca + "\"", false);
+			Assert.False(File.Exists(marca));
+			new Execute().ExecComando("sh", "-c \"sleep 1; touch " + marca + ".2\"", true);
+			Assert.True(File.Exists(marca + ".2"));
+			File.Delete(marca + ".2");
 		}
 	}
 }

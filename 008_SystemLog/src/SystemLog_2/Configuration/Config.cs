@@ -42,9 +42,10 @@ namespace SystemLog_2.Configuration {
 		//Email
 		private static string emailFrom = "admin@empresa.example";
 		/// <summary>
-		/// Server handed to SMTPMail for every alert; EmailFrom above is the sender address.
+		/// Server handed to SMTPMail for every alert; EmailFrom above is the sender address. The
+		/// appSettings key "SystemLog.SmtpServer" of the program's config points it elsewhere.
 		/// </summary>
-		private static string smtpServer = "pop3.empresa.example";
+		private static string smtpServer = System.Configuration.ConfigurationManager.AppSettings["SystemLog.SmtpServer"] ?? "pop3.empresa.example";
 		
 	}
 }

@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace LibrariesTests
+{
+	[Collection("smtp")]
+	public class SystemLogTests
+	{
+		[Fact]
+		public void CadaTipoDeLinea_VaAlFicheroQueLeAsignoElConstructor()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			Directory.CreateDirectory(dir);
+			string general = Path.Combine(dir, "general.log"), errores = Path.Combine(dir, "errores.log"),
+				avisos = Path.Combine(dir, "avisos.log"), criticos = Path.Combine(dir, "criticos.log");
+			// No receiver runs for this class (same collection as the mail tests): the alert only prints its failure.
+			SystemLog.SystemLog log = new SystemLog.SystemLog(general, errores, avisos, criticos);
+
+			log.InsertLineLog("linea\nnormal");
+			log.InsertDateTime("fecha");
+			log.InsertLineLogOnDebug("depurando", true);
+			log.InsertLineLogOnDebug("oculta", false);
+			log.InsertLineLogError("un error");
+			log.InsertLineLogWarning("un aviso");
+			log.InsertLineLogErrorCritical("un critico");
+
+			string[] lineas = File.ReadAllLines(general);
+			Assert.Equal(3, lineas.Length);
+			Assert.EndsWith("\tlinea normal", lineas[0]);
+			Assert.EndsWith("\t(undefined)\tfecha", lineas[1]);
+			Assert.EndsWith("\tDEBUG: depurando", lineas[2]);
+			Assert.EndsWith("\tun error", File.ReadAllText(errores).TrimEnd());
+			Assert.EndsWith("\tun aviso", File.ReadAllText(avisos).TrimEnd());
+			Assert.EndsWith("\tun critico", File.ReadAllText(criticos).TrimEnd());
+			Directory.Delete(dir, true);
+		}
+
+		[Fact]
+		public void NombreVacio_EscribeEnLaConsola()
+		{
+			TextWriter anterior = Console.Out;
+			StringWriter salida = new StringWriter();
+			Console.SetOut(salida);
+			try { new SystemLog.SystemLog().InsertLineLogWarning("a la consola"); }
+			finally { Console.SetOut(anterior); }
+			Assert.Contains("\ta la consola", salida.ToString());
+		}
+	}
+}
