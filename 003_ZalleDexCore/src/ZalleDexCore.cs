@@ -252,7 +252,7 @@ namespace ZalleDexCore{
 		static Wurfl(){
 			procesadorFichero = null;
 			// Quotes are removed so a quoted executable path can go through Path.GetDirectoryName.
-			rutaFicheroXml = Path.GetDirectoryName(System.Environment.CommandLine.Replace("\"", "")) + ".\\wurfl.xml";
+			rutaFicheroXml = Path.GetDirectoryName(System.Environment.CommandLine.Replace("\"", "")) + "\\wurfl.xml";
 		}
 
 		public static void ProcesarArchivoXml(){

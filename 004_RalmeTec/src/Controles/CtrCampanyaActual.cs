@@ -39,7 +39,7 @@ namespace RalmeTec.Controles
         {
             // Only a placeholder: it is overwritten whenever a resource is picked, and it is read
             // only after that happens.
-            ZalleDexCore.EnvioCampanya.TipoArchivoEnvio tipoArchivo = ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.Video;
+            ZalleDexCore.EnvioCampanya.TipoArchivoEnvio tipoArchivo = ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.video;
             TreeNode ficheroEnviar = null;
             TreeNode nodoRaiz = null;
             TreeNode padreFichero = null;
@@ -94,7 +94,7 @@ namespace RalmeTec.Controles
                         {
                             prioridadNodoMayor = campanya.prioridadVideo;
                             idNodoMayor = campanya.videoCampanya;
-                            tipoArchivo = ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.Video;
+                            tipoArchivo = ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.video;
                         }
                     }
                     //Si el campo audioCampanya no tiene un null significa que en la tabla @Recurso existe un audio asociado a la 
@@ -105,7 +105,7 @@ namespace RalmeTec.Controles
                         {
                             prioridadNodoMayor = campanya.prioridadAudio;
                             idNodoMayor = campanya.audioCampanya;
-                            tipoArchivo = ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.Audio;
+                            tipoArchivo = ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.audio;
                         }
                     }
                     //Si el campo imagenCampanya no tiene un null significa que en la tabla @Recurso existe una imagen asociado a la 
@@ -116,7 +116,7 @@ namespace RalmeTec.Controles
                         {
                             prioridadNodoMayor = campanya.prioridadImagen;
                             idNodoMayor = campanya.imagenCampanya;
-                            tipoArchivo = ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.Imagen;
+                            tipoArchivo = ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.imagen;
                         }
                     }
                     //Si el campo textoCampanya no tiene un null significa que en la tabla @Recurso existe un texto asociado a la 
@@ -127,7 +127,7 @@ namespace RalmeTec.Controles
                         {
                             prioridadNodoMayor = campanya.prioridadTexto;
                             idNodoMayor = campanya.textoCampanya;
-                            tipoArchivo = ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.Texto;
+                            tipoArchivo = ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.texto;
                         }
                     }
                     //Si el campo aplicacionJava no tiene un null significa que en la tabla @Recurso existe una aplicación Java asociada a la 
@@ -138,7 +138,7 @@ namespace RalmeTec.Controles
                         {
                             prioridadNodoMayor = campanya.prioridadAplicacionJava;
                             idNodoMayor = campanya.aplicacionJava;
-                            tipoArchivo = ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.AplicacionJava;
+                            tipoArchivo = ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.aplicacionJava;
                         }
                     }
                     if (idNodoMayor != -1)
@@ -147,23 +147,23 @@ namespace RalmeTec.Controles
                         taRecurso.FillByidRecurso(dsEmpezarCampanya1.RECURSO, idNodoMayor);
                         switch (tipoArchivo)
                         {
-                            case ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.Video:
+                            case ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.video:
                                 taObjetoEnviable.FillByIdVideo(dsEmpezarCampanya1.OBJETO_ENVIABLE, idNodoMayor);
                                 padreFichero = new TreeNode(prioridad + ". VIDEO : " + dsEmpezarCampanya1.RECURSO[0].descripcion);
                                 break;
-                            case ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.Audio:
+                            case ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.audio:
                                 taObjetoEnviable.FillByIdAudio(dsEmpezarCampanya1.OBJETO_ENVIABLE, idNodoMayor);
                                 padreFichero = new TreeNode(prioridad + ". AUDIO : " + dsEmpezarCampanya1.RECURSO[0].descripcion);
                                 break;
-                            case ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.Imagen:
+                            case ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.imagen:
                                 taObjetoEnviable.FillByIdImagen(dsEmpezarCampanya1.OBJETO_ENVIABLE, idNodoMayor);
                                 padreFichero = new TreeNode(prioridad + ". IMAGEN : " + dsEmpezarCampanya1.RECURSO[0].descripcion);
                                 break;
-                            case ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.Texto:
+                            case ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.texto:
                                 taObjetoEnviable.FillByIdTexto(dsEmpezarCampanya1.OBJETO_ENVIABLE, idNodoMayor);
                                 padreFichero = new TreeNode(prioridad + ". TEXTO : " + dsEmpezarCampanya1.RECURSO[0].descripcion);
                                 break;
-                            case ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.AplicacionJava:
+                            case ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.aplicacionJava:
                                 try
                                 {
                                     taObjetoEnviable.FillByIdJava(dsEmpezarCampanya1.OBJETO_ENVIABLE, idNodoMayor);
@@ -189,7 +189,7 @@ namespace RalmeTec.Controles
                         {
                             switch (tipoArchivo)
                             {
-                                case ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.AplicacionJava:
+                                case ZalleDexCore.EnvioCampanya.TipoArchivoEnvio.aplicacionJava:
                                     // Java rows carry no extension, so the stored path is used as
                                     // it is.
                                     padreFichero.Tag = objetoEnviable.rutaFichero;//no el extension porque no lo tienen

@@ -232,22 +232,22 @@ namespace RalmeTec.Controles
                         {
                             switch (tipoProcesado)
                             {
-                                case ZalleDexCore.EnvioCampanya.TipoProcesamientoConexionBluetooth.EnviadoMms:
+                                case ZalleDexCore.EnvioCampanya.TipoProcesamientoConexionBluetooth.aceptado:
                                     contacto.ImageIndex = 1;
                                     break;
-                                case ZalleDexCore.EnvioCampanya.TipoProcesamientoConexionBluetooth.Error:
+                                case ZalleDexCore.EnvioCampanya.TipoProcesamientoConexionBluetooth.conectando:
                                     contacto.ImageIndex = 3;
                                     break;
-                                case ZalleDexCore.EnvioCampanya.TipoProcesamientoConexionBluetooth.ErrorFormatoContacto:
+                                case ZalleDexCore.EnvioCampanya.TipoProcesamientoConexionBluetooth.error:
                                     contacto.ImageIndex = 4;
                                     break;
-                                case ZalleDexCore.EnvioCampanya.TipoProcesamientoConexionBluetooth.Rechazado:
+                                case ZalleDexCore.EnvioCampanya.TipoProcesamientoConexionBluetooth.rechazado:
                                     contacto.ImageIndex = 2;
                                     break;
-                                case ZalleDexCore.EnvioCampanya.TipoProcesamientoConexionBluetooth.TodosFormatosNoValidos:
+                                case ZalleDexCore.EnvioCampanya.TipoProcesamientoConexionBluetooth.noFormatoValido:
                                     contacto.ImageIndex = 5;
                                     break;
-                                case ZalleDexCore.EnvioCampanya.TipoProcesamientoConexionBluetooth.Timeout:
+                                case ZalleDexCore.EnvioCampanya.TipoProcesamientoConexionBluetooth.timeout:
                                     contacto.ImageIndex = 6;
                                     break;
                                 default:
