@@ -17,8 +17,9 @@ namespace ZalleDexBD.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("Driver=SQLite3;Database=|DataDirectory|ZalleDex.db;Timeout=5000")]
         public string ZalleDexConnectionString1 {
             get {
-                // |DataDirectory| is the folder of the running program, where the build puts ZalleDex.db.
-                return ((string)(this["ZalleDexConnectionString1"])).Replace("|DataDirectory|", global::System.AppDomain.CurrentDomain.BaseDirectory);
+                // |DataDirectory| is the folder of the running program, where the build puts ZalleDex.db
+                // (with its closing separator, which Mono leaves off in a test runner's AppDomain).
+                return ((string)(this["ZalleDexConnectionString1"])).Replace("|DataDirectory|", global::System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + global::System.IO.Path.DirectorySeparatorChar);
             }
         }
     }
