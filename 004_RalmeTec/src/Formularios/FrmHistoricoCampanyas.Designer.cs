@@ -288,15 +288,15 @@ namespace RalmeTec.Formularios
             // 
             // cmbBoxCampanya
             // 
-            this.cmbBoxCampanya.DataSource = this.dsHistoricosCampanyas;
-            this.cmbBoxCampanya.DisplayMember = "CAMPANYA.nombreCampanya";
+            this.cmbBoxCampanya.DataSource = this.dsHistoricosCampanyas.CAMPANYA;
+            this.cmbBoxCampanya.DisplayMember = "nombreCampanya";
             this.cmbBoxCampanya.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbBoxCampanya.FormattingEnabled = true;
             this.cmbBoxCampanya.Location = new System.Drawing.Point(76, 10);
             this.cmbBoxCampanya.Name = "cmbBoxCampanya";
             this.cmbBoxCampanya.Size = new System.Drawing.Size(223, 21);
             this.cmbBoxCampanya.TabIndex = 1;
-            this.cmbBoxCampanya.ValueMember = "CAMPANYA.idCampanya";
+            this.cmbBoxCampanya.ValueMember = "idCampanya";
             this.cmbBoxCampanya.SelectedIndexChanged += new System.EventHandler(this.cmbBoxCampanya_SelectedIndexChanged);
             // 
             // dsHistoricosCampanyas
