@@ -28,7 +28,7 @@ namespace RalmeTec.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("Driver=SQLite3;Database=|DataDirectory|ZalleDex.db;Timeout=5000")]
         public string ZalleDexConnectionString {
             get {
-                return ((string)(this["ZalleDexConnectionString"])).Replace("|DataDirectory|", global::System.AppDomain.CurrentDomain.BaseDirectory);
+                return ((string)(this["ZalleDexConnectionString"])).Replace("|DataDirectory|", global::System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + global::System.IO.Path.DirectorySeparatorChar);
             }
         }
     }
