@@ -309,7 +309,7 @@ namespace ActualizadorZalleDex
 
             foreach (AccionActualizacion accion in listaAcciones)
             {
-                rutaMirar = System.IO.Path.GetFullPath(kConst.kDirectorioRaiz + accion.destino + System.IO.Path.GetFileName(accion.fuente));
+                rutaMirar = System.IO.Path.GetFullPath(accion.tipoAccion == ETipoAccion.Move ? accion.destino : kConst.kDirectorioRaiz + accion.destino + "\\" + System.IO.Path.GetFileName(accion.fuente));
 
                 if (rutaMirar == System.IO.Path.GetFullPath(rutaFichero))
                 {

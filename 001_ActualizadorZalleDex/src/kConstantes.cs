@@ -13,11 +13,11 @@ namespace ActualizadorZalleDex
 
         public kConstantes() 
         {
-            kDirectorioRaiz = System.IO.Path.GetDirectoryName(System.Environment.CommandLine.Replace("\"", ""));
-            kDirectorioApplications = System.IO.Path.GetDirectoryName(System.Environment.CommandLine.Replace("\"", "")) + "\\..\\";
-            kDirectorioTemporales = System.IO.Path.GetDirectoryName(System.Environment.CommandLine.Replace("\"", "")) + "\\tmp\\";
-            kRutaFicheroConfiguracion = System.IO.Path.GetDirectoryName(System.Environment.CommandLine.Replace("\"", "")) + "\\config.xml";
-            kRutaFicheroLogs = System.IO.Path.GetDirectoryName(System.Environment.CommandLine.Replace("\"", "")) + "\\logActualizador.log";
+            kDirectorioRaiz = System.IO.Path.GetDirectoryName(typeof(kConstantes).Assembly.Location);
+            kDirectorioApplications = System.IO.Path.GetDirectoryName(typeof(kConstantes).Assembly.Location) + "\\..\\";
+            kDirectorioTemporales = System.IO.Path.GetDirectoryName(typeof(kConstantes).Assembly.Location) + "\\tmp\\";
+            kRutaFicheroConfiguracion = System.IO.Path.GetDirectoryName(typeof(kConstantes).Assembly.Location) + "\\config.xml";
+            kRutaFicheroLogs = System.IO.Path.GetDirectoryName(typeof(kConstantes).Assembly.Location) + "\\logActualizador.log";
             kRutaFicheroNotificacionActualizaciones = kDirectorioRaiz + "\\actualizaciones.xml";
         }
     }

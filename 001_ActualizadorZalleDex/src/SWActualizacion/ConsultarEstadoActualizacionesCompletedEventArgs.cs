@@ -7,6 +7,7 @@ namespace ActualizadorZalleDex.SWActualizacion {
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
     using System.ComponentModel;
+    using RalmeTec.SWZalleDexRed;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]

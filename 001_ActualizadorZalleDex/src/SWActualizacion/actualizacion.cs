@@ -5,6 +5,7 @@ namespace ActualizadorZalleDex.SWActualizacion {
     using System.Web.Services.Protocols;
     using System;
     using System.Xml.Serialization;
+    using RalmeTec.SWZalleDexRed;
     
     
     /// <remarks/>
