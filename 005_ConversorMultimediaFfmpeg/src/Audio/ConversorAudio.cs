@@ -10,7 +10,8 @@ namespace ConversorMultimediaFfmpeg.Audio
         aac,
         amr,
         wav,
-        mmf
+        mmf,
+        wav_pcm_s16le = wav
     }
 
     public enum EFrecuenciaMuestreo
@@ -18,7 +19,8 @@ namespace ConversorMultimediaFfmpeg.Audio
         _8000 = 0,
         _22050 = 1,
         _32000 = 2,
-        _44100 = 3
+        _44100 = 3,
+        Hz44 = _44100
     }
 
     public enum EBitrate
@@ -42,14 +44,17 @@ namespace ConversorMultimediaFfmpeg.Audio
         _7_4Kbs,
         _7_95Kbs,
         _10_2Kbs,
-        _12_2Kbs
+        _12_2Kbs,
+        k128 = _128Kbs
     }
 
     public enum ECanalesAudio
     {
         Mono_1,
         Stereo_2,
-        Multi_4
+        Multi_4,
+        // Keeps the source's channels: no -ac is given.
+        original
     }
 
     public class OpcionesConversionAudio
@@ -85,11 +90,11 @@ namespace ConversorMultimediaFfmpeg.Audio
         #region constantes
 
         /// <summary>
-        /// Placeholders: 0 input, 1 output format passed to -f, 2 bitrate, 3 channels, 4 sample
-        /// rate, 5 output. No audio codec is given, so FFmpeg picks the default encoder for the
-        /// format.
+        /// Placeholders: 0 input, 1 output format passed to -f, 2 bitrate, 3 " -ac channels" or
+        /// nothing, 4 sample rate, 5 output. No audio codec is given, so FFmpeg picks the default
+        /// encoder for the format.
         /// </summary>
-        private const string kParametrosFfmpegConversionAudio = "-i \"{0}\" -f {1} -ab {2} -ac {3} -ar {4} \"{5}\"";
+        private const string kParametrosFfmpegConversionAudio = "-i \"{0}\" -f {1} -ab {2}{3} -ar {4} \"{5}\"";
 
         #endregion
 
@@ -102,10 +107,9 @@ namespace ConversorMultimediaFfmpeg.Audio
             string strArgumentosFfmpeg;
             int codigoRetorno;
 
-            // The FFmpeg location is resolved from the process command line, so it changes with
-            // the way the program was launched.
-            unProcessStartInfo.FileName = Path.GetDirectoryName(Environment.CommandLine.Replace("\"", "")) +
-               ".\\\\ffmpeg\\\\ffmpeg.exe";
+            // FFmpeg is looked for in the ffmpeg folder beside the program.
+            unProcessStartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory +
+               "\\\\ffmpeg\\\\ffmpeg.exe";
 
             strArgumentosFfmpeg = CrearCadenaArgumentosFfmpeg(rutaFicheroOrigen, rutaFicheroDestino, opciones);
             unProcessStartInfo.Arguments = strArgumentosFfmpeg;
@@ -178,6 +182,7 @@ namespace ConversorMultimediaFfmpeg.Audio
                 case ECanalesAudio.Mono_1: canales = "1"; break;
                 case ECanalesAudio.Stereo_2: canales = "2"; break;
                 case ECanalesAudio.Multi_4: canales = "4"; break;
+                case ECanalesAudio.original: canales = null; break;
                 default: throw new Exception("El número de canales de audio " + unasOpcionesConversion.canalesAudio.ToString() + " no está permitido");
             }
 
@@ -193,7 +198,7 @@ namespace ConversorMultimediaFfmpeg.Audio
             }
 
             parametrosConversionFfmpeg = string.Format(kParametrosFfmpegConversionAudio, rutaFicheroOrigen, formatoAudio, bitRate,
-                canales, frecuenciaMuestreo, rutaFicheroDestino);
+                canales == null ? "" : " -ac " + canales, frecuenciaMuestreo, rutaFicheroDestino);
 
             return (parametrosConversionFfmpeg);
         }

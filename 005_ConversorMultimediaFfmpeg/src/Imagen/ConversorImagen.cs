@@ -124,7 +124,7 @@ namespace ConversorMultimediaFfmpeg.Imagen
                         Directory.CreateDirectory(Path.GetDirectoryName(rutaFicheroDestino));
                     }
 
-                    imagenFinal.Save(rutaFicheroDestino, opciones.formatoImagen);
+                    imagenFinal.Save(rutaFicheroDestino.Replace('\\', Path.DirectorySeparatorChar), opciones.formatoImagen);
                 }
                 catch (Exception exc)
                 {
@@ -165,7 +165,7 @@ namespace ConversorMultimediaFfmpeg.Imagen
                     Directory.CreateDirectory(Path.GetDirectoryName(rutaFicheroDestino));
                 }
 
-                imagenOriginal.Save(rutaFicheroDestino, formatoDestinoImagen);
+                imagenOriginal.Save(rutaFicheroDestino.Replace('\\', Path.DirectorySeparatorChar), formatoDestinoImagen);
             }
             catch(Exception exc)
             {

@@ -14,7 +14,8 @@ namespace ConversorMultimediaFfmpeg.Video
         mpeg,
         mpeg1,
         mpeg2,
-        mp4
+        mp4,
+        mp4_h264 = mp4
     }
 
     public enum ECodecVideo
@@ -59,7 +60,9 @@ namespace ConversorMultimediaFfmpeg.Video
         hd480,
         hd720,
         hd1080,
-        personalizado
+        personalizado,
+        // Keeps the source's width and height: no -s is given.
+        ancho_alto
     }
 
     public enum EFrameRateVideo
@@ -68,7 +71,9 @@ namespace ConversorMultimediaFfmpeg.Video
         _10fps,
         _12fps,
         _15fps,
-        _30fps
+        _30fps,
+        // Keeps the source's frame rate: no -r is given.
+        original
     }
 
     public enum EFormatoAudio
@@ -84,7 +89,8 @@ namespace ConversorMultimediaFfmpeg.Video
         _8000 = 0,
         _22050 = 1,
         _32000 = 2,
-        _44100 = 3
+        _44100 = 3,
+        Hz44 = _44100
     }
 
     public enum EBitrateAudio
@@ -108,14 +114,17 @@ namespace ConversorMultimediaFfmpeg.Video
         _7_4Kbs,
         _7_95Kbs,
         _10_2Kbs,
-        _12_2Kbs
+        _12_2Kbs,
+        k128 = _128Kbs
     }
 
     public enum ECanalesAudio
     {
         Mono_1,
         Stereo_2,
-        Multi_4
+        Multi_4,
+        // Keeps the source's channels: no -ac is given.
+        original
     }
 
     public class OpcionesConversionVideo
@@ -161,11 +170,12 @@ namespace ConversorMultimediaFfmpeg.Video
     public static class ConversorVideo
     {
         /// <summary>
-        /// Placeholders: 0 input, 1 container, 2 frame size, 3 fps, 4 channels, 5 sample rate, 6
-        /// audio codec, 7 audio bitrate, 8 video codec, 9 output. The paths are quoted so spaces
+        /// Placeholders: 0 input, 1 container, 2 " -s size", 3 " -r fps", 4 " -ac channels" (each
+        /// left out when the source's value is kept), 5 sample rate, 6 audio codec, 7 audio
+        /// bitrate, 8 video codec, 9 output. The paths are quoted so spaces
         /// survive, but a path containing a quote character will break the arguments.
         /// </summary>
-        private const string kParametrosConversionFfmpegVideo = "-i \"{0}\" -f {1} -s {2} -r {3} -ac {4} -ar {5} -acodec {6} -ab {7} -vcodec {8} \"{9}\"";
+        private const string kParametrosConversionFfmpegVideo = "-i \"{0}\" -f {1}{2}{3}{4} -ar {5} -acodec {6} -ab {7} -vcodec {8} \"{9}\"";
 
         /// <summary>
         /// Blocks until the encoder finishes. A non-zero return value means FFmpeg failed; the
@@ -179,11 +189,9 @@ namespace ConversorMultimediaFfmpeg.Video
             string strArgumentosFfmpeg;
             int codigoRetorno;
 
-            // The executable path comes from the process command line with its quotes stripped,
-            // taking its folder and adding an ffmpeg subfolder. Command-line arguments containing
-            // a backslash would change the resulting folder.
-            unProcessStartInfo.FileName = Path.GetDirectoryName(Environment.CommandLine.Replace("\"", "")) +
-                ".\\\\ffmpeg\\\\ffmpeg.exe";
+            // FFmpeg is looked for in the ffmpeg folder beside the program.
+            unProcessStartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory +
+                "\\\\ffmpeg\\\\ffmpeg.exe";
 
             strArgumentosFfmpeg = CrearCadenaArgumentosFfmpeg(rutaFicheroOrigen, rutaFicheroDestino, opciones);
             unProcessStartInfo.Arguments = strArgumentosFfmpeg;
@@ -282,6 +290,7 @@ namespace ConversorMultimediaFfmpeg.Video
                 case ETamanyoVideo.personalizado: 
                     tamanyoVideo = unasOpcionesConversion.anchoVideo.ToString() + "x" + unasOpcionesConversion.altoVideo.ToString();
                     break;
+                case ETamanyoVideo.ancho_alto: tamanyoVideo = null; break;
                 default: 
                     throw new Exception("El tamaño de video " + unasOpcionesConversion.tamanyoVideo.ToString() + " no está implementado para convertir");
             }
@@ -293,6 +302,7 @@ namespace ConversorMultimediaFfmpeg.Video
                 case EFrameRateVideo._12fps: frameRate = "12"; break;
                 case EFrameRateVideo._15fps: frameRate = "15"; break;
                 case EFrameRateVideo._30fps: frameRate = "30"; break;
+                case EFrameRateVideo.original: frameRate = null; break;
                 default:
                     throw new Exception("El frame rate de " + unasOpcionesConversion.frameRate + " no está implementado para convertir");
             }
@@ -302,6 +312,7 @@ namespace ConversorMultimediaFfmpeg.Video
                 case ECanalesAudio.Mono_1: canales = "1"; break;
                 case ECanalesAudio.Stereo_2: canales = "2"; break;
                 case ECanalesAudio.Multi_4: canales = "4"; break;
+                case ECanalesAudio.original: canales = null; break;
                 default: throw new Exception("El número de canales de audio " + unasOpcionesConversion.canalesAudio.ToString() + " no está permitido");
             }
 
@@ -358,8 +369,9 @@ namespace ConversorMultimediaFfmpeg.Video
                     throw new Exception("La frecuencia de muestreo " + unasOpcionesConversion.frecuenciaMuestreo + " no está permitida");
             }
 
-            parametrosConversionFfmpeg = string.Format(kParametrosConversionFfmpegVideo, rutaFicheroOrigen, formatoVideo, tamanyoVideo, frameRate,
-                canales, frecuenciaMuestreo, formatoAudio, bitRateAudio, codecVideo, rutaFicheroDestino);
+            parametrosConversionFfmpeg = string.Format(kParametrosConversionFfmpegVideo, rutaFicheroOrigen, formatoVideo,
+                tamanyoVideo == null ? "" : " -s " + tamanyoVideo, frameRate == null ? "" : " -r " + frameRate,
+                canales == null ? "" : " -ac " + canales, frecuenciaMuestreo, formatoAudio, bitRateAudio, codecVideo, rutaFicheroDestino);
 
             return (parametrosConversionFfmpeg);
         }
