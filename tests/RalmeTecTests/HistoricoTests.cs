@@ -1,0 +1,116 @@
+using System;
+using System.Data.Odbc;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using RalmeTec.Formularios;
+using Xunit;
+
+namespace RalmeTecTests
+{
+    /// <summary>Campaign history window (both tabs) and its PDF report, over contacts put in the test database.</summary>
+    public class HistoricoTests : IDisposable
+    {
+        private const int idActual = 90901, idPasada = 90902;
+
+        public HistoricoTests()
+        {
+            Dispose();
+            // The current campaign starts long ago so it comes first among any campaign running now.
+            Ejecutar("INSERT INTO CAMPANYA (idCampanya, nombreCampanya, fechaInicio, fechaFin) VALUES (?, ?, ?, ?)", idActual, "Campaña en curso", new DateTime(2000, 1, 1), DateTime.Now.AddDays(1));
+            Ejecutar("INSERT INTO CAMPANYA (idCampanya, nombreCampanya, fechaInicio, fechaFin) VALUES (?, ?, ?, ?)", idPasada, "Rebajas de enero", new DateTime(2001, 1, 1), new DateTime(2001, 1, 31));
+            Ejecutar("INSERT INTO TERMINAL (direccion, nombre) VALUES (?, ?)", "00A0C6909011", "Nokia de Ana");
+            Contacto(idActual, "00A0C6909011", true);
+            Contacto(idActual, "00A0C6909012", false);
+            Contacto(idPasada, "00A0C6909011", true);
+            Contacto(idPasada, "00A0C6909012", true);
+            Contacto(idPasada, "00A0C6909013", false);
+        }
+
+        public void Dispose()
+        {
+            Ejecutar("DELETE FROM CONTACTO WHERE idCampanya IN (?, ?)", idActual, idPasada);
+            Ejecutar("DELETE FROM CAMPANYA WHERE idCampanya IN (?, ?)", idActual, idPasada);
+            Ejecutar("DELETE FROM TERMINAL WHERE direccion = ?", "00A0C6909011");
+        }
+
+        [Fact]
+        public void PestanyaCampanyaActual_MuestraSusContactosYTotales()
+        {
+            using (FrmHistoricoCampanyas frm = Abrir())
+            {
+                Assert.Equal("2", Campo<Label>(frm, "lblCuantosDetectados").Text);
+                Assert.Equal("1", Campo<Label>(frm, "lblCuantosEnviados").Text);
+                DataGridView grid = Campo<DataGridView>(frm, "dgViewCampanya");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), fila => "Nokia de Ana".Equals(fila.Cells[1].Value));
+            }
+        }
+
+        [Fact]
+        public void PestanyaHistorico_MuestraLaCampanyaElegida()
+        {
+            using (FrmHistoricoCampanyas frm = Abrir())
+            {
+                Campo<ComboBox>(frm, "cmbBoxCampanya").SelectedValue = idPasada;
+                Campo<TabControl>(frm, "tabHistoricos").SelectedIndex = 1;
+                Application.DoEvents();
+                Assert.Equal("3", Campo<Label>(frm, "lblCuantosDetectados").Text);
+                Assert.Equal("2", Campo<Label>(frm, "lblCuantosEnviados").Text);
+                Assert.Equal(3, Campo<DataGridView>(frm, "dgViewHistorico").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void InformePdf_LlevaNombreYTotalesDeLaCampanya()
+        {
+            string ruta = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".pdf");
+            using (FrmInformeHistorico frm = new FrmInformeHistorico())
+            {
+                frm.IdCampanya = idPasada;
+                frm.GuardarPdf(ruta);
+            }
+            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", ruta + " -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string texto = pdftotext.StandardOutput.ReadToEnd();
+            pdftotext.WaitForExit();
+            File.Delete(ruta);
+            Assert.Contains("Rebajas de enero", texto);
+            Assert.Contains("Total detectados: 3", texto);
+            Assert.Contains("Total enviados: 2", texto);
+            Assert.Contains("00A0C6909013", texto);
+        }
+
+        // Shown so Load fills it; disposed rather than closed, which would ask for confirmation.
+        private static FrmHistoricoCampanyas Abrir()
+        {
+            FrmHistoricoCampanyas frm = new FrmHistoricoCampanyas();
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        private static T Campo<T>(Form frm, string nombre)
+        {
+            return (T)frm.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+        }
+
+        private static void Contacto(int idCampanya, string direccion, bool enviado)
+        {
+            Ejecutar("INSERT INTO CONTACTO (idCampanya, direccionTerminal, fecha, enviado, numeroIntentos) VALUES (?, ?, ?, ?, 1)", idCampanya, direccion, DateTime.Now, enviado);
+        }
+
+        private static void Ejecutar(string sql, params object[] valores)
+        {
+            using (OdbcConnection conexion = new OdbcConnection("Driver=SQLite3;Database=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZalleDex.db") + ";Timeout=5000"))
+            using (OdbcCommand comando = new OdbcCommand(sql, conexion))
+            {
+                foreach (object valor in valores)
+                    comando.Parameters.AddWithValue("?", valor);
+                conexion.Open();
+                comando.ExecuteNonQuery();
+            }
+        }
+    }
+}
