@@ -139,6 +139,12 @@ namespace RalmeTec.SWZalleDexNoReg {
     }
     
     /// <remarks/>
+    public delegate void ObtenerIdNuevoEmisorCompletedEventHandler(object sender, ObtenerIdNuevoEmisorCompletedEventArgs e);
+
+    /// <remarks/>
+    public delegate void RegistrarUsoZalleDexNoRegistradoCompletedEventHandler(object sender, RegistrarUsoZalleDexNoRegistradoCompletedEventArgs e);
+
+    /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
