@@ -689,15 +689,15 @@ namespace RalmeTec.Formularios
                     if (candidatoCampanya != null)
                     {
                         drCampanyaLocal["abortada"] = candidatoCampanya["abortada"];
-                        // Every resource column is cast to int and mapped. A central campaign is
-                        // therefore expected to have a value in each of them.
-                        drCampanyaLocal["aplicacionJava"] = taGenerica.RecuperarRecurso((int)candidatoCampanya["aplicacionJava"]);
-                        drCampanyaLocal["audioCampanya"] = taGenerica.RecuperarRecurso((int)candidatoCampanya["audioCampanya"]);
+                        // Every resource column is mapped to the local id; one the central campaign
+                        // leaves empty stays empty.
+                        drCampanyaLocal["aplicacionJava"] = taGenerica.RecuperarRecurso(candidatoCampanya["aplicacionJava"]);
+                        drCampanyaLocal["audioCampanya"] = taGenerica.RecuperarRecurso(candidatoCampanya["audioCampanya"]);
                         drCampanyaLocal["fechaCreacion"] = candidatoCampanya["fechaCreacion"];
                         drCampanyaLocal["fechaFin"] = candidatoCampanya["fechaFin"];
                         drCampanyaLocal["fechaInicio"] = candidatoCampanya["fechaInicio"];
                         drCampanyaLocal["finalizada"] = candidatoCampanya["finalizada"];
-                        drCampanyaLocal["imagenCampanya"] = taGenerica.RecuperarRecurso((int)candidatoCampanya["imagenCampanya"]);
+                        drCampanyaLocal["imagenCampanya"] = taGenerica.RecuperarRecurso(candidatoCampanya["imagenCampanya"]);
                         drCampanyaLocal["intentosConexionDispositivo"] = candidatoCampanya["intentosConexionDispositivo"];
                         drCampanyaLocal["intentosConexionError"] = candidatoCampanya["intentosConexionError"];
                         drCampanyaLocal["motivoAborto"] = candidatoCampanya["motivoAborto"];
@@ -708,8 +708,8 @@ namespace RalmeTec.Formularios
                         drCampanyaLocal["prioridadTexto"] = candidatoCampanya["prioridadTexto"];
                         drCampanyaLocal["prioridadVideo"] = candidatoCampanya["prioridadVideo"];
                         drCampanyaLocal["remitente"] = candidatoCampanya["remitente"];
-                        drCampanyaLocal["textoCampanya"] = taGenerica.RecuperarRecurso((int)candidatoCampanya["textoCampanya"]);
-                        drCampanyaLocal["videoCampanya"] = taGenerica.RecuperarRecurso((int)candidatoCampanya["videoCampanya"]);
+                        drCampanyaLocal["textoCampanya"] = taGenerica.RecuperarRecurso(candidatoCampanya["textoCampanya"]);
+                        drCampanyaLocal["videoCampanya"] = taGenerica.RecuperarRecurso(candidatoCampanya["videoCampanya"]);
                         
                         // Borra la fila del dataset para no actualizarla varias veces
                         dsActualizacion.CAMPANYA.Rows.Remove(candidatoCampanya);
@@ -813,13 +813,13 @@ namespace RalmeTec.Formularios
                     drCampanyaActualizando = dsCentral.CAMPANYA.NewCAMPANYARow();
 
                     drCampanyaActualizando["abortada"] = drCampanyaSW["abortada"];
-                    drCampanyaActualizando["aplicacionJava"] = taGenerica.RecuperarRecurso((int)drCampanyaSW["aplicacionJava"]);
-                    drCampanyaActualizando["audioCampanya"] = taGenerica.RecuperarRecurso((int)drCampanyaSW["audioCampanya"]);
+                    drCampanyaActualizando["aplicacionJava"] = taGenerica.RecuperarRecurso(drCampanyaSW["aplicacionJava"]);
+                    drCampanyaActualizando["audioCampanya"] = taGenerica.RecuperarRecurso(drCampanyaSW["audioCampanya"]);
                     drCampanyaActualizando["fechaCreacion"] = drCampanyaSW["fechaCreacion"];
                     drCampanyaActualizando["fechaFin"] = drCampanyaSW["fechaFin"];
                     drCampanyaActualizando["fechaInicio"] = drCampanyaSW["fechaInicio"];
                     drCampanyaActualizando["finalizada"] = drCampanyaSW["finalizada"];
-                    drCampanyaActualizando["imagenCampanya"] = taGenerica.RecuperarRecurso((int)drCampanyaSW["imagenCampanya"]);
+                    drCampanyaActualizando["imagenCampanya"] = taGenerica.RecuperarRecurso(drCampanyaSW["imagenCampanya"]);
                     drCampanyaActualizando["intentosConexionDispositivo"] = drCampanyaSW["intentosConexionDispositivo"];
                     drCampanyaActualizando["intentosConexionError"] = drCampanyaSW["intentosConexionError"];
                     drCampanyaActualizando["motivoAborto"] = drCampanyaSW["motivoAborto"];
@@ -830,8 +830,8 @@ namespace RalmeTec.Formularios
                     drCampanyaActualizando["prioridadTexto"] = drCampanyaSW["prioridadTexto"];
                     drCampanyaActualizando["prioridadVideo"] = drCampanyaSW["prioridadVideo"];
                     drCampanyaActualizando["remitente"] = drCampanyaSW["remitente"];
-                    drCampanyaActualizando["textoCampanya"] = taGenerica.RecuperarRecurso((int)drCampanyaSW["textoCampanya"]);
-                    drCampanyaActualizando["videoCampanya"] = taGenerica.RecuperarRecurso((int)drCampanyaSW["videoCampanya"]);
+                    drCampanyaActualizando["textoCampanya"] = taGenerica.RecuperarRecurso(drCampanyaSW["textoCampanya"]);
+                    drCampanyaActualizando["videoCampanya"] = taGenerica.RecuperarRecurso(drCampanyaSW["videoCampanya"]);
                     // The central id is kept so later syncs can match this local row against the
                     // server.
                     drCampanyaActualizando["idCampanyaCentral"] = drCampanyaSW["idCampanya"];
