@@ -6,10 +6,9 @@ namespace RalmeTec.Constantes
     public static class kRutasFicheros
     {
         /// <summary>
-        /// Directory of the running executable: quotes are stripped from the command line before
-        /// taking the directory, so "\"C:\App\RalmeTec.exe\"" gives C:\App.
+        /// Directory of the running executable.
         /// </summary>
-        public static readonly string kDirectorioAplicacion = System.IO.Path.GetDirectoryName(System.Environment.CommandLine.Replace("\"", ""));
+        public static readonly string kDirectorioAplicacion = System.AppDomain.CurrentDomain.BaseDirectory;
         public static readonly string kDirectorioVideos = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\ZalleDex\\galeria\\videos";
         public static readonly string kDirectorioAudios = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\ZalleDex\\galeria\\audios";
         public static readonly string kDirectorioImagenes = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\ZalleDex\\galeria\\imagenes";

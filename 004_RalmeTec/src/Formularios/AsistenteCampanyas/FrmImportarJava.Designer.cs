@@ -152,15 +152,15 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
             // 
             // cmbBoxPerfilMidp
             // 
-            this.cmbBoxPerfilMidp.DataSource = this.dsImportarJava1;
-            this.cmbBoxPerfilMidp.DisplayMember = "PERFIL_MIDP.nombrePerfil";
+            this.cmbBoxPerfilMidp.DataSource = this.dsImportarJava1.PERFIL_MIDP;
+            this.cmbBoxPerfilMidp.DisplayMember = "nombrePerfil";
             this.cmbBoxPerfilMidp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbBoxPerfilMidp.FormattingEnabled = true;
             this.cmbBoxPerfilMidp.Location = new System.Drawing.Point(132, 60);
             this.cmbBoxPerfilMidp.Name = "cmbBoxPerfilMidp";
             this.cmbBoxPerfilMidp.Size = new System.Drawing.Size(197, 21);
             this.cmbBoxPerfilMidp.TabIndex = 42;
-            this.cmbBoxPerfilMidp.ValueMember = "PERFIL_MIDP.nombrePerfil";
+            this.cmbBoxPerfilMidp.ValueMember = "nombrePerfil";
             // 
             // dsImportarJava1
             // 

@@ -429,7 +429,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
         private void listViewLista_DoubleClick(object sender, EventArgs e)
         {
             int idRecurso;
-            DsSeleccionarObjetoGaleriaTableAdapters.FORMATOS_RECURSOSTableAdapter rejtFormatosRecursos = null;
+            FORMATOS_RECURSOSTableAdapter rejtFormatosRecursos = null;
             DsSeleccionarObjetoGaleria.RECURSORow rowRecurso = null;
 
             DsSeleccionarObjetoGaleria.TODOS_RECURSOSRow rowTodosRecursos = null;
@@ -459,7 +459,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                     {
                         rutaRecursoSinExtension = rowRecurso.rutaFichero;
                     }
-                    rejtFormatosRecursos = new DsSeleccionarObjetoGaleriaTableAdapters.FORMATOS_RECURSOSTableAdapter();
+                    rejtFormatosRecursos = new FORMATOS_RECURSOSTableAdapter();
                     // The cascade below treats Count == 0 as "not found in this table", so the
                     // table must start empty before the first fill.
                     dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS.Clear();

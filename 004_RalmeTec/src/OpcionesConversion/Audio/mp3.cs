@@ -1,0 +1,18 @@
+using ConversorMultimediaFfmpeg.Audio;
+
+namespace RalmeTec.OpcionesConversion.Audio
+{
+    /// <summary>
+    /// Conversión a audio-mp3 con los mismos datos que el MC mientras no se reciba el XML con las opciones avanzadas.
+    /// </summary>
+    public class mp3 : OpcionesConversionAudio
+    {
+        public mp3()
+        {
+            formatoAudio = EFormatoAudio.mp3;
+            bitRate = EBitrate.k128;
+            frecuenciaMuestreo = EFrecuenciaMuestreo.Hz44;
+            canalesAudio = ECanalesAudio.original;
+        }
+    }
+}
