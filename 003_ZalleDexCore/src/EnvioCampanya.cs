@@ -397,7 +397,9 @@ namespace ZalleDexCore
             catch (Exception excepcion)
             {
                 // Workers are stopped and the pending state is emptied, so a later EmpezarCampanya
-                // starts with no leftover devices.
+                // starts with no leftover devices. Mono raises a pending abort again at the first
+                // wait (aborting the workers is one), so the abort is reset to finish this handler.
+                if (excepcion is ThreadAbortException) Thread.ResetAbort();
                 PararHilosEnvio();
                 lock (colaDispositivosPendientesEnvio)
                 {
