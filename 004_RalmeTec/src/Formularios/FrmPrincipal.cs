@@ -13,6 +13,7 @@ using RalmeTec.Datasets.DsProgresoCampanyaTableAdapters;
 using RalmeTec.Formularios.AsistenteCampanyas;
 using RalmeTec.SWZalleDexRed;
 using RalmeTec.SWZalleDexNoReg;
+using ActualizadorZalleDex.SWActualizacion;
 using RalmeTec.Formularios.ConfigurarAutonomo;
 
 using System.Reflection;
