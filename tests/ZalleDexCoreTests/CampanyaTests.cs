@@ -116,5 +116,83 @@ namespace ZalleDexCoreTests
             Assert.Equal(5L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM TERMINAL WHERE direccion IN ('0019B7000001', '00AA00000002', '001A8A000003', '0019B7000004', '0019B7000005', '0019B7000006') AND enviadoACentral = 0")));
             Assert.Equal("0,0,1,Campaña abortada por el usuario", Sql("SELECT enCurso || ',' || finalizada || ',' || abortada || ',' || motivoAborto FROM CAMPANYA WHERE idCampanya = ?", id));
         }
+
+        // The campaign waits for its start date, runs until its end date and is left finished.
+        [Fact]
+        public void CampanyaEmpiezaYTerminaEnSusFechas()
+        {
+            Telefonos("# ningún teléfono cerca");
+            int id = NuevaCampanya();
+            DateTime inicio = DateTime.Now.AddSeconds(1);
+            EnvioCampanya campanya = new EnvioCampanya(id, inicio, inicio.AddSeconds(1), new List<EnvioCampanya.ObjetoEnviable>(), 3, 3, "Tienda");
+            campanya.MsTiempoEsperaHiloQueEnviaComprobMasDispositivos = 200;
+            campanya.MsTiempoMinimoEntreBusquedasDispositivos = 500;
+            DateTime arranque = DateTime.MinValue;
+            DateTime final = DateTime.MinValue;
+            ManualResetEvent fin = new ManualResetEvent(false);
+            campanya.ArranqueCampanya += delegate (DateTime d) { arranque = d; };
+            campanya.FinCampanya += delegate (DateTime d) { final = d; fin.Set(); };
+
+            campanya.EmpezarCampanya();
+
+            Assert.True(fin.WaitOne(10000));
+            Assert.True(arranque >= inicio && final > inicio.AddSeconds(1) && campanya.Finalizada);
+            Assert.Equal("0,1,0", Sql("SELECT enCurso || ',' || finalizada || ',' || abortada FROM CAMPANYA WHERE idCampanya = ?", id));
+        }
+
+        // Without a Bluetooth radio the campaign is aborted with the reason, reported through ErrorProducido.
+        [Fact]
+        public void SinRadioLaCampanyaQuedaAbortada()
+        {
+            Environment.SetEnvironmentVariable("ZALLEDEX_TELEFONOS", null);
+            int id = NuevaCampanya();
+            EnvioCampanya campanya = new EnvioCampanya(id, DateTime.Now, DateTime.Now.AddHours(1), new List<EnvioCampanya.ObjetoEnviable>(), 3, 3, "Tienda");
+            string error = null;
+            ManualResetEvent avisado = new ManualResetEvent(false);
+            campanya.ErrorProducido += delegate (string d) { error = d; avisado.Set(); };
+
+            campanya.EmpezarCampanya();
+
+            Assert.True(avisado.WaitOne(10000));
+            Assert.Equal("No existe dispositivo Bluetooth para mandar mensajes", error);
+            Assert.Equal("0,0,1," + error, Sql("SELECT enCurso || ',' || finalizada || ',' || abortada || ',' || motivoAborto FROM CAMPANYA WHERE idCampanya = ?", id));
+        }
+
+        // OBEX Object Push: a phone keeps the file it accepts under the name sent (a Unicode name, a body
+        // of many packets); a refusal or a phone out of reach ends in an exception.
+        [Fact]
+        public void ObexMandaElFicheroYFallaSiSeRechazaONoSeAlcanza()
+        {
+            Telefonos("0019B7000011|Acepta|0x20C|acepta", "0019B7000012|Rechaza|0x20C|rechaza", "0019B7000013|Lejos|0x20C|fuera de alcance");
+            BluetoothDeviceInfo[] telefonos = ZalleDexCommunication.DescubrirDispositivosBluetooth();
+            byte[] datos = Enumerable.Range(0, 100000).Select(i => (byte)(i % 251)).ToArray();
+            string ruta = Path.Combine(carpeta, "video.3gp");
+            File.WriteAllBytes(ruta, datos);
+            ObexHeaderCollection cabeceras = new ObexHeaderCollection();
+            cabeceras.Add(ObexHeaderId.Count, 1);
+
+            BluetoothClient cliente = ZalleDexCommunication.ConectarConDispositivoBluetooth(telefonos[0], BluetoothService.ObexObjectPush, 30000);
+            ZalleDexObex.MandarFicheroPorObex(cliente, cabeceras, ruta, "oferta año.3gp");
+            ZalleDexCommunication.DesconectarDeBluetooth(cliente);
+            cliente = ZalleDexCommunication.ConectarConDispositivoBluetooth(telefonos[1], BluetoothService.ObexObjectPush, 30000);
+            Assert.Throws<IOException>(() => ZalleDexObex.MandarFicheroPorObex(cliente, cabeceras, ruta, "oferta.3gp"));
+            ZalleDexCommunication.DesconectarDeBluetooth(cliente);
+
+            Assert.Equal(datos, File.ReadAllBytes(Path.Combine(carpeta, "0019B7000011", "oferta año.3gp")));
+            Assert.False(Directory.Exists(Path.Combine(carpeta, "0019B7000012")));
+            Assert.Throws<Exception>(() => ZalleDexCommunication.ConectarConDispositivoBluetooth(telefonos[2], BluetoothService.ObexObjectPush, 30000));
+        }
+
+        // WURFL: the device matching the user agent (cut from its end), then its fall_back chain up to generic.
+        [Fact]
+        public void WurflSigueLaCadenaFallBack()
+        {
+            Assert.True(Wurfl.SoportaCapacidad("Nokia6230/2.0 (03.15) Profile/MIDP-2.0", "video_3gpp"));
+            Assert.True(Wurfl.SoportaCapacidad("Nokia6230", "picture_gif"));
+            Assert.False(Wurfl.SoportaCapacidad("Nokia6230", "picture_png"));
+            Assert.True(Wurfl.SoportaCapacidad("Nokia3310", "picture_jpg"));
+            Assert.False(Wurfl.SoportaCapacidad("Desconocido/1.0", "mp3"));
+            Assert.Throws<ArgumentNullException>(() => Wurfl.SoportaCapacidad("Nokia6230", "video_avi"));
+        }
     }
 }
