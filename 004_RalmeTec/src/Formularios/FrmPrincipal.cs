@@ -94,7 +94,7 @@ namespace RalmeTec.Formularios
             Int32 prioridadActual;
             Int32 idRecursoActual;
             Int32 prioridadmenorFormato;
-            EnvioCampanya.TipoArchivoEnvio tipoArchivoActual = EnvioCampanya.TipoArchivoEnvio.Video;
+            EnvioCampanya.TipoArchivoEnvio tipoArchivoActual = EnvioCampanya.TipoArchivoEnvio.video;
 
             List<EnvioCampanya.ObjetoEnviable> retorno = new List<EnvioCampanya.ObjetoEnviable>();
             DsEmpezarCampanya.OBJETO_ENVIABLEDataTable dtFormatos = new DsEmpezarCampanya.OBJETO_ENVIABLEDataTable();
@@ -120,7 +120,7 @@ namespace RalmeTec.Formularios
                 {
                     prioridadActual = drCampanya.prioridadVideo;
                     idRecursoActual = drCampanya.videoCampanya;
-                    tipoArchivoActual = EnvioCampanya.TipoArchivoEnvio.Video;
+                    tipoArchivoActual = EnvioCampanya.TipoArchivoEnvio.video;
                 }
                 if (drCampanya["audioCampanya"] != DBNull.Value &&
                     drCampanya.prioridadAudio > prioridadEntreElegidos &&
@@ -128,7 +128,7 @@ namespace RalmeTec.Formularios
                 {
                     prioridadActual = drCampanya.prioridadAudio;
                     idRecursoActual = drCampanya.audioCampanya;
-                    tipoArchivoActual = EnvioCampanya.TipoArchivoEnvio.Audio;
+                    tipoArchivoActual = EnvioCampanya.TipoArchivoEnvio.audio;
                 }
                 if (drCampanya["imagenCampanya"] != DBNull.Value &&
                     drCampanya.prioridadImagen > prioridadEntreElegidos &&
@@ -136,7 +136,7 @@ namespace RalmeTec.Formularios
                 {
                     prioridadActual = drCampanya.prioridadImagen;
                     idRecursoActual = drCampanya.imagenCampanya;
-                    tipoArchivoActual = EnvioCampanya.TipoArchivoEnvio.Imagen;
+                    tipoArchivoActual = EnvioCampanya.TipoArchivoEnvio.imagen;
                 }
                 if (drCampanya["textoCampanya"] != DBNull.Value &&
                     drCampanya.prioridadTexto > prioridadEntreElegidos &&
@@ -144,7 +144,7 @@ namespace RalmeTec.Formularios
                 {
                     prioridadActual = drCampanya.prioridadTexto;
                     idRecursoActual = drCampanya.textoCampanya;
-                    tipoArchivoActual = EnvioCampanya.TipoArchivoEnvio.Texto;
+                    tipoArchivoActual = EnvioCampanya.TipoArchivoEnvio.texto;
                 }
                 if (drCampanya["aplicacionJava"] != DBNull.Value &&
                     drCampanya.prioridadAplicacionJava > prioridadEntreElegidos &&
@@ -152,7 +152,7 @@ namespace RalmeTec.Formularios
                 {
                     prioridadActual = drCampanya.prioridadAplicacionJava;
                     idRecursoActual = drCampanya.aplicacionJava;
-                    tipoArchivoActual = EnvioCampanya.TipoArchivoEnvio.Java;
+                    tipoArchivoActual = EnvioCampanya.TipoArchivoEnvio.aplicacionJava;
                 }
 
                 // Si hemos conseguido un recurso candidato buscamos sus posibles formatos
@@ -161,19 +161,19 @@ namespace RalmeTec.Formularios
                     // Consigue los formatos del recurso actual según su tipo
                     switch (tipoArchivoActual)
                     {
-                        case EnvioCampanya.TipoArchivoEnvio.Video:
+                        case EnvioCampanya.TipoArchivoEnvio.video:
                             taFormatos.FillByIdVideo(dtFormatos, idRecursoActual);
                         break;
-                        case EnvioCampanya.TipoArchivoEnvio.Audio:
+                        case EnvioCampanya.TipoArchivoEnvio.audio:
                             taFormatos.FillByIdAudio(dtFormatos, idRecursoActual);
                         break;
-                        case EnvioCampanya.TipoArchivoEnvio.Imagen:
+                        case EnvioCampanya.TipoArchivoEnvio.imagen:
                             taFormatos.FillByIdImagen(dtFormatos, idRecursoActual);
                         break;
-                        case EnvioCampanya.TipoArchivoEnvio.Texto:
+                        case EnvioCampanya.TipoArchivoEnvio.texto:
                             taFormatos.FillByIdTexto(dtFormatos, idRecursoActual);
                         break;
-                        case EnvioCampanya.TipoArchivoEnvio.Java:
+                        case EnvioCampanya.TipoArchivoEnvio.aplicacionJava:
                             taFormatos.FillByIdJava(dtFormatos, idRecursoActual);
                         break;
                         default:
@@ -193,7 +193,7 @@ namespace RalmeTec.Formularios
                             // A Java application is stored as a single file whose path already
                             // includes its name. Only the ".jar" suffix is added to the file name
                             // sent to the phone, and the stored path is used exactly as recorded.
-                            case EnvioCampanya.TipoArchivoEnvio.Java:
+                            case EnvioCampanya.TipoArchivoEnvio.aplicacionJava:
                                 {
                                     objetoActual.rutaFichero = drFormatoActual.rutaFichero;
                                     objetoActual.nombreArchivo = drFormatoActual.nombreFichero + ".jar";
