@@ -1103,8 +1103,8 @@ namespace RalmeTec.Formularios
         {
             Microsoft.Win32.RegistryKey keyNT = null;
 
-            // If the key does not exist, nothing is saved. OpenSubKey does not create it.
-            keyNT = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\TaldeFen", true);
+            // CreateSubKey opens the key, or creates it on a profile that does not have it yet.
+            keyNT = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\TaldeFen");
             if (keyNT != null)
             {
                 keyNT.SetValue("IdInternoEmisor", idEmisor.ToString());
@@ -1311,7 +1311,7 @@ namespace RalmeTec.Formularios
         {
             try
             {
-                Process.Start("http://zalledex.example/acercade.htm");
+                Process.Start("xdg-open", "http://zalledex.example/acercade.htm");
             }
             catch (Exception ex)
             {
@@ -1475,12 +1475,11 @@ namespace RalmeTec.Formularios
             String sFullVersion = ActualAssembly.GetName().Version.ToString();//Version completa
 
             Version version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;            
-            // Build and revision are read as days and two-second steps from the start of the year
-            // 1 tick origin. 864000000000 is the number of .NET ticks in a day and 2 × 10000000 is
-            // two seconds in ticks. AddYears(1999) then moves that origin from year 1 to year
-            // 2000. For example, Build 3 and Revision 1800 give 3 days plus 3600 seconds, so the
-            // result is the fourth day at 01:00.
-            DateTime dtPateVersion = new DateTime(version.Build * 864000000000 + version.Revision * 2L * 10000000).AddYears(1999);
+            // Build and revision are read as days and two-second steps from 1 January 2000.
+            // 864000000000 is the number of .NET ticks in a day and 2 × 10000000 is two seconds in
+            // ticks. For example, Build 3 and Revision 1800 give 3 days plus 3600 seconds, so the
+            // result is 4 January 2000 at 01:00.
+            DateTime dtPateVersion = new DateTime(2000, 1, 1).AddTicks(version.Build * 864000000000 + version.Revision * 2L * 10000000);
             MessageBox.Show("ZalleDex " + sFullVersion + "\n" + dtPateVersion.ToShortDateString(), "Versión de ZalleDex");
             
         }
