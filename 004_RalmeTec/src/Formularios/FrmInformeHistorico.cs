@@ -15,7 +15,7 @@ namespace RalmeTec.Formularios
     {
         private static readonly string[] cabeceras = { "Dispositivo", "Nombre", "Fecha", "Enviado", "Rechazado", "Error", "Timeout", "Recurso" };
         private static readonly string[] columnas = { "direccionTerminal", "nombre", "fecha", "enviado", "rechazado", "error", "timeout", "descripcion" };
-        private static readonly double[] anchos = { 85, 90, 80, 40, 50, 35, 40, 95 };
+        private static readonly double[] anchos = { 80, 90, 80, 40, 55, 35, 40, 95 };
 
         private Datasets.DsHistoricosCampanyas.CAMPANYARow campanya;
         private string detectados, enviados;
