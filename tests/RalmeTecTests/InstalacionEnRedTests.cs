@@ -107,6 +107,7 @@ namespace RalmeTecTests
             File.WriteAllText(Path.Combine(carpeta, "central", "emisores.txt"), kGuid + "|tienda|Tienda 010\n");
             Directory.CreateDirectory(Path.Combine(carpeta, "recursos"));
             File.WriteAllText(Path.Combine(carpeta, "recursos", "anuncio010.3gp"), "video 3gp");
+            File.WriteAllText(Path.Combine(carpeta, "recursos", "anuncio010.mp4"), "video mp4");
             string fechas = "<fechaCreacion>2026-01-01T00:00:00</fechaCreacion><fechaInicio>2030-01-01T00:00:00</fechaInicio><fechaFin>2031-01-01T00:00:00</fechaFin>"
                 + "<finalizada>false</finalizada><enCurso>false</enCurso><abortada>false</abortada><remitente>Tienda</remitente>"
                 + "<intentosConexionDispositivo>3</intentosConexionDispositivo><intentosConexionError>2</intentosConexionError>";
@@ -115,6 +116,8 @@ namespace RalmeTecTests
                 + "<CAMPANYA><idCampanya>91002</idCampanya><nombreCampanya>Renovada</nombreCampanya>" + fechas + "<imagenCampanya>91012</imagenCampanya><prioridadImagen>1</prioridadImagen></CAMPANYA>"
                 + "<ObtenerRecursosCampanyasEmisor><idRecurso>91011</idRecurso><descripcion>anuncio</descripcion><urlRecurso>http://127.0.0.1:" + puerto + "/recursos/anuncio010</urlRecurso>"
                 + "<nombreFichero>anuncio010</nombreFichero><fechaCreacion>2026-01-01T00:00:00</fechaCreacion><tipoRecurso>0</tipoRecurso><extension>3gp</extension><prioridad>1</prioridad></ObtenerRecursosCampanyasEmisor>"
+                + "<ObtenerRecursosCampanyasEmisor><idRecurso>91011</idRecurso><descripcion>anuncio</descripcion><urlRecurso>http://127.0.0.1:" + puerto + "/recursos/anuncio010</urlRecurso>"
+                + "<nombreFichero>anuncio010</nombreFichero><fechaCreacion>2026-01-01T00:00:00</fechaCreacion><tipoRecurso>0</tipoRecurso><extension>mp4</extension><prioridad>2</prioridad></ObtenerRecursosCampanyasEmisor>"
                 + "<ObtenerRecursosCampanyasEmisor><idRecurso>91012</idRecurso><descripcion>cartel</descripcion><urlRecurso>http://127.0.0.1:" + puerto + "/recursos/cartel010</urlRecurso>"
                 + "<nombreFichero>cartel010</nombreFichero><fechaCreacion>2026-01-01T00:00:00</fechaCreacion><tipoRecurso>2</tipoRecurso><extension>jpg</extension><prioridad>1</prioridad></ObtenerRecursosCampanyasEmisor>"
                 + "</DsActualizacionZalleDex>");
@@ -134,7 +137,9 @@ namespace RalmeTecTests
             Assert.Equal(DBNull.Value, nueva.Rows[0]["audioCampanya"]);
             Assert.StartsWith(RalmeTec.Constantes.kRutasFicheros.kDirectorioVideos, (string)nueva.Rows[0]["rutaFichero"]);
             Assert.Equal("video 3gp", File.ReadAllText(nueva.Rows[0]["rutaFichero"] + ".3gp"));
-            Assert.Equal(1, AccesoDatos.EscalarEntero("SELECT COUNT(*) FROM ASIGNA_FORMATO_VIDEO f JOIN RECURSO r ON r.idRecurso = f.idVideo WHERE r.idRecursoCentral = 91011 AND f.formatoVideo = '3gp'"));
+            // Every format of a resource beside the others, at its stored path
+            Assert.Equal("video mp4", File.ReadAllText(nueva.Rows[0]["rutaFichero"] + ".mp4"));
+            Assert.Equal(2, AccesoDatos.EscalarEntero("SELECT COUNT(*) FROM ASIGNA_FORMATO_VIDEO f JOIN RECURSO r ON r.idRecurso = f.idVideo WHERE r.idRecursoCentral = 91011"));
             // The changed one updated, the removed one deleted with its resource and file
             Assert.Equal("Renovada", AccesoDatos.Escalar("SELECT nombreCampanya FROM CAMPANYA WHERE idCampanya = 91102"));
             Assert.Equal(0, AccesoDatos.EscalarEntero("SELECT COUNT(*) FROM CAMPANYA WHERE idCampanya = 91103"));

@@ -505,9 +505,9 @@ namespace RalmeTec.Formularios
                             {
                                 // The target file name is based on the server file name without
                                 // its extension. GenerarNombreFichero is applied before the
-                                // extension is added, so every format of the same resource shares
-                                // the path ruta. That shared prefix is what the wildcard delete
-                                // below relies on.
+                                // extension is added, and a resource already known reuses its stored
+                                // path (below), so every format of the same resource shares one base
+                                // path. That shared prefix is what the wildcard delete below relies on.
                                 ruta = Constantes.kRutasFicheros.kDirectorioVideos + "\\" + System.IO.Path.GetFileNameWithoutExtension(drSWRecurso.urlRecurso);
                                 ruta = Utilidades.GenerarNombreFichero(ruta);
                                 rutaCompleta = ruta + "." + drSWRecurso.extension;
@@ -620,6 +620,9 @@ namespace RalmeTec.Formularios
                     else
                     {
                         idRecursoLocal = (int)taGenerica.RecuperarRecurso(drSWRecurso.idRecurso);
+                        // A known resource keeps its stored path, so a new format lands beside the others
+                        taRecursoLocal.FillByIdRecurso(dtRecursos, idRecursoLocal);
+                        rutaCompleta = dtRecursos[0].rutaFichero + "." + drSWRecurso.extension;
                     }
                     switch (drSWRecurso.tipoRecurso)
                     {
