@@ -264,9 +264,11 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
         private void AbrirArchivo(string rutaArchivo)
         {
             // The file is handed to the system's default program for its type, so what opens
-            // depends on the local file associations.
+            // depends on the local file associations. Mono does not open a document itself, so
+            // xdg-open is given its path with this machine's separators.
             Process ejecutableAsociado = new Process();
-            ejecutableAsociado.StartInfo.FileName = rutaArchivo;
+            ejecutableAsociado.StartInfo.FileName = "xdg-open";
+            ejecutableAsociado.StartInfo.Arguments = "\"" + rutaArchivo.Replace('\\', '/') + "\"";
             ejecutableAsociado.Start();
         }
 
