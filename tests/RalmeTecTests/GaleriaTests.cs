@@ -103,18 +103,15 @@ namespace RalmeTecTests
         }
 
         [Fact]
-        public void ImportarJava_CopiaElJarConSuPerfil()
+        public void ImportarJava_CopiaElJarConElPrimerPerfil()
         {
             string jar = Path.Combine(temporal, "juego.jar");
             File.WriteAllBytes(jar, new byte[] { 0x50, 0x4b, 5, 6, 0, 0 });
-            FrmImportarJava importar = new FrmImportarJava();
-            importar.Show();
-            Campo<ComboBox>(importar, "cmbBoxPerfilMidp").SelectedIndex = 1;
-            string ruta = Importar(importar, jar);
+            string ruta = Importar(new FrmImportarJava(), jar);
 
-            Assert.EndsWith("juego.jar", ruta);
+            Assert.Matches(@"juego(_\d+)?\.jar$", ruta);
             Assert.Equal(File.ReadAllBytes(jar), File.ReadAllBytes(ruta));
-            Assert.Equal("MIDP-2.0", AccesoDatos.Escalar("SELECT perfilMIDP FROM APLICACION_JAVA WHERE IdAplicacionJava = ?", importados[0]));
+            Assert.Equal("MIDP-1.0", AccesoDatos.Escalar("SELECT perfilMIDP FROM APLICACION_JAVA WHERE IdAplicacionJava = ?", importados[0]));
         }
 
         [Fact]

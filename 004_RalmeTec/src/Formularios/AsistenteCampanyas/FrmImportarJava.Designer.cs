@@ -335,6 +335,9 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                     new Datasets.DsImportarJavaTableAdapters.PERFIL_MIDPTableAdapter();
 
                 taPerfilesMidp.Fill(this.dsImportarJava1.PERFIL_MIDP);
+                // Mono's ComboBox does not select the first profile by itself once the rows arrive.
+                if (this.cmbBoxPerfilMidp.Items.Count > 0)
+                    this.cmbBoxPerfilMidp.SelectedIndex = 0;
             }
             catch (Exception Ex)
             {
