@@ -14,7 +14,7 @@ namespace RalmeTec.OpcionesConversion.Video
             formatoVideo = EFormatoVideo.mp4_h264;
             codecVideo = ECodecVideo.mpeg4;
             tamanyoVideo = ETamanyoVideo.ancho_alto;
-            // Width and height stay 0 under the width/height size mode; change them together.
+            // ancho_alto keeps the source's width and height, so these two are not used.
             anchoVideo = 0;
             altoVideo = 0;
             frameRate = EFrameRateVideo.original;
