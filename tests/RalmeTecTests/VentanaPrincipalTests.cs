@@ -191,6 +191,29 @@ namespace RalmeTecTests
         }
 
         [Fact]
+        public void ComprobarActualizaciones_AlSiArrancaElComprobadorYCierra()
+        {
+            string actual = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = carpeta;
+            try
+            {
+                // The updater's checker, stood in for by a script that says it ran
+                File.WriteAllText("ComprobadorActualizaciones.exe", "#!/bin/sh\ntouch " + Path.Combine(carpeta, "comprobado") + "\n");
+                Process.Start("chmod", "+x ComprobadorActualizaciones.exe").WaitForExit();
+                Abrir();
+                File.WriteAllText("config.xml", "<aplicaciones><ZalleDex version=\"2\" /></aplicaciones>");
+                respuesta = DialogResult.OK;
+                Invocar("actualizarToolStripMenuItem1_Click", null, EventArgs.Empty);
+                Esperar(() => File.Exists(Path.Combine(carpeta, "comprobado")));
+                Assert.True(principal.IsDisposed);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = actual;
+            }
+        }
+
+        [Fact]
         public void RegistrarUso_SinLicenciaPideUnIdLoGuardaYRegistraInicioYFin()
         {
             if (habiaClaveRegistro)

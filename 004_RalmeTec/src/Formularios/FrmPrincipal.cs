@@ -1017,7 +1017,7 @@ namespace RalmeTec.Formularios
 
                         try
                         {
-                            proceso.ExecComando("ComprobadorActualizaciones.exe", "", false);
+                            proceso.ExecComando(System.IO.Path.GetFullPath("ComprobadorActualizaciones.exe"), "", false);
                             // The flags let FormClosing let the close through without asking for
                             // confirmation, so the updater can replace the program.
                             cerrandoDeMenu = true;
