@@ -251,8 +251,8 @@ namespace ZalleDexCore{
 
 		static Wurfl(){
 			procesadorFichero = null;
-			// Quotes are removed so a quoted executable path can go through Path.GetDirectoryName.
-			rutaFicheroXml = Path.GetDirectoryName(System.Environment.CommandLine.Replace("\"", "")) + "\\wurfl.xml";
+			// wurfl.xml lies beside the program, in the folder it was loaded from.
+			rutaFicheroXml = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "wurfl.xml");
 		}
 
 		public static void ProcesarArchivoXml(){

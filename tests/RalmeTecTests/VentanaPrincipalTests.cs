@@ -27,14 +27,6 @@ namespace RalmeTecTests
         private readonly List<string> mensajes = new List<string>();
         private FrmPrincipal principal;
 
-        // The core finds wurfl.xml beside the program named on the command line, here the SDK's test
-        // host: it is loaded from this folder instead, as the program loads the one beside it.
-        static VentanaPrincipalTests()
-        {
-            typeof(ZalleDexCore.Wurfl).GetField("procesadorFichero", BindingFlags.NonPublic | BindingFlags.Static)
-                .SetValue(null, new wurflApi.deviceFileProcessor(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wurfl.xml")));
-        }
-
         public VentanaPrincipalTests()
         {
             Directory.CreateDirectory(carpeta);

@@ -20,14 +20,6 @@ namespace ZalleDexCoreTests
     {
         private readonly string carpeta = Path.Combine(Path.GetTempPath(), "zdx003-" + Guid.NewGuid().ToString("N"));
 
-        // Wurfl finds wurfl.xml beside the program named on the command line, here the SDK's test host:
-        // the file is loaded from this folder instead, as the program loads the one beside it.
-        static CampanyaTests()
-        {
-            typeof(Wurfl).GetField("procesadorFichero", BindingFlags.NonPublic | BindingFlags.Static)
-                .SetValue(null, new wurflApi.deviceFileProcessor(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wurfl.xml")));
-        }
-
         public CampanyaTests()
         {
             Directory.CreateDirectory(carpeta);
