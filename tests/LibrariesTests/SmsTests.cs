@@ -1,4 +1,5 @@
 using System.IO;
+using System.Runtime.CompilerServices;
 using ServidorStandIn;
 using SystemLog.WSvallaLin;
 using Xunit;
@@ -14,6 +15,9 @@ namespace LibrariesTests
 			Directory.CreateDirectory(datos);
 			File.WriteAllText(Path.Combine(datos, "sms-creditos.txt"), "3");
 			int puerto = Servidor.Start(datos);
+			// Under Mono a SOAP client hides the test config's appSettings from then on, so SystemLog
+			// reads its SMTP server before one is made, whichever test class runs first.
+			RuntimeHelpers.RunClassConstructor(typeof(SystemLog.SystemLog).Assembly.GetType("SystemLog_2.Configuration.Config").TypeHandle);
 			try
 			{
 				WSVallalin sms = new WSVallalin();
