@@ -144,17 +144,17 @@ namespace RalmeTec.Datasets.DsEmpezarCampanyaTableAdapters
 
         public int FillByIdVideo(DsEmpezarCampanya.OBJETO_ENVIABLEDataTable tabla, int idRecurso)
         {
-            return AccesoDatos.Llenar(tabla, clearBeforeFill, "SELECT r.rutaFichero, r.nombreFichero, a.formatoVideo AS extension FROM RECURSO r JOIN ASIGNA_FORMATO_VIDEO a ON a.idVideo = r.idRecurso WHERE r.idRecurso = ?", idRecurso);
+            return AccesoDatos.Llenar(tabla, clearBeforeFill, "SELECT r.rutaFichero, r.nombreFichero, a.formatoVideo AS extension FROM RECURSO r JOIN ASIGNA_FORMATO_VIDEO a ON a.idVideo = r.idRecurso JOIN FORMATO_VIDEO f ON f.extensionVideo = a.formatoVideo WHERE r.idRecurso = ? ORDER BY f.prioridad", idRecurso);
         }
 
         public int FillByIdAudio(DsEmpezarCampanya.OBJETO_ENVIABLEDataTable tabla, int idRecurso)
         {
-            return AccesoDatos.Llenar(tabla, clearBeforeFill, "SELECT r.rutaFichero, r.nombreFichero, a.formatoAudio AS extension FROM RECURSO r JOIN ASIGNA_FORMATO_AUDIO a ON a.idAudio = r.idRecurso WHERE r.idRecurso = ?", idRecurso);
+            return AccesoDatos.Llenar(tabla, clearBeforeFill, "SELECT r.rutaFichero, r.nombreFichero, a.formatoAudio AS extension FROM RECURSO r JOIN ASIGNA_FORMATO_AUDIO a ON a.idAudio = r.idRecurso JOIN FORMATO_AUDIO f ON f.extensionAudio = a.formatoAudio WHERE r.idRecurso = ? ORDER BY f.prioridad", idRecurso);
         }
 
         public int FillByIdImagen(DsEmpezarCampanya.OBJETO_ENVIABLEDataTable tabla, int idRecurso)
         {
-            return AccesoDatos.Llenar(tabla, clearBeforeFill, "SELECT r.rutaFichero, r.nombreFichero, a.formatoImagen AS extension FROM RECURSO r JOIN ASIGNA_FORMATO_IMAGEN a ON a.idImagen = r.idRecurso WHERE r.idRecurso = ?", idRecurso);
+            return AccesoDatos.Llenar(tabla, clearBeforeFill, "SELECT r.rutaFichero, r.nombreFichero, a.formatoImagen AS extension FROM RECURSO r JOIN ASIGNA_FORMATO_IMAGEN a ON a.idImagen = r.idRecurso JOIN FORMATO_IMAGEN f ON f.extensionImagen = a.formatoImagen WHERE r.idRecurso = ? ORDER BY f.prioridad", idRecurso);
         }
 
         public int FillByIdTexto(DsEmpezarCampanya.OBJETO_ENVIABLEDataTable tabla, int idRecurso)
@@ -162,10 +162,10 @@ namespace RalmeTec.Datasets.DsEmpezarCampanyaTableAdapters
             return AccesoDatos.Llenar(tabla, clearBeforeFill, "SELECT r.rutaFichero, r.nombreFichero, t.extension FROM RECURSO r JOIN TEXTO t ON t.idTexto = r.idRecurso WHERE r.idRecurso = ?", idRecurso);
         }
 
-        /// <summary>La extensión de una aplicación Java es su perfil MIDP</summary>
+        /// <summary>La extensión de una aplicación Java es jar</summary>
         public int FillByIdJava(DsEmpezarCampanya.OBJETO_ENVIABLEDataTable tabla, int idRecurso)
         {
-            return AccesoDatos.Llenar(tabla, clearBeforeFill, "SELECT r.rutaFichero, r.nombreFichero, j.perfilMIDP AS extension FROM RECURSO r JOIN APLICACION_JAVA j ON j.IdAplicacionJava = r.idRecurso WHERE r.idRecurso = ?", idRecurso);
+            return AccesoDatos.Llenar(tabla, clearBeforeFill, "SELECT r.rutaFichero, r.nombreFichero, ? AS extension FROM RECURSO r JOIN APLICACION_JAVA j ON j.IdAplicacionJava = r.idRecurso WHERE r.idRecurso = ?", "jar", idRecurso);
         }
     }
 }
