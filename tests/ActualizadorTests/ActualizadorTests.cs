@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Threading;
 using ActualizadorZalleDex;
@@ -99,10 +101,14 @@ namespace ActualizadorTests
 
 		string ProcesoSensible()
 		{
-			string nombre = "zdx" + Path.GetRandomFileName().Substring(0, 6);
-			File.Copy("/bin/sleep", Path.Combine(carpeta, nombre));
-			Process.Start("chmod", "+x " + Path.Combine(carpeta, nombre)).WaitForExit();
-			sensible = Process.Start(Path.Combine(carpeta, nombre), "60");
+			// Run by Mono, as ZalleDex is: a copy of the stand-in server, on a free port of its own
+			string nombre = "zdx" + Path.GetRandomFileName().Substring(0, 6) + ".exe";
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServidorStandIn.exe"), Path.Combine(carpeta, nombre));
+			TcpListener libre = new TcpListener(IPAddress.Loopback, 0);
+			libre.Start();
+			int puertoLibre = ((IPEndPoint)libre.LocalEndpoint).Port;
+			libre.Stop();
+			sensible = Process.Start("mono", Path.Combine(carpeta, nombre) + " " + puertoLibre + " " + datos);
 			return nombre;
 		}
 
