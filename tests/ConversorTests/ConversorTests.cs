@@ -1,10 +1,10 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using ConversorMultimediaFfmpeg.Audio;
 using ConversorMultimediaFfmpeg.Video;
 using Xunit;
+using static Comun.Procesos;
 
 namespace ConversorTests
 {
@@ -14,17 +14,6 @@ namespace ConversorTests
 		{
 			return (string)conversor.GetMethod("CrearCadenaArgumentosFfmpeg", BindingFlags.NonPublic | BindingFlags.Static)
 				.Invoke(null, new object[] { "in.wav", "out", opciones });
-		}
-
-		internal static string Ejecutar(string programa, string argumentos)
-		{
-			ProcessStartInfo psi = new ProcessStartInfo(programa, argumentos) { UseShellExecute = false, RedirectStandardOutput = true };
-			using (Process p = Process.Start(psi))
-			{
-				string salida = p.StandardOutput.ReadToEnd();
-				p.WaitForExit();
-				return salida;
-			}
 		}
 
 		internal static string Flujo(string fichero)

@@ -8,6 +8,7 @@ using RalmeTec.Datasets;
 using RalmeTec.Formularios;
 using RalmeTec.Formularios.AsistenteCampanyas;
 using Xunit;
+using static RalmeTecTests.Formularios;
 
 namespace RalmeTecTests
 {
@@ -18,16 +19,11 @@ namespace RalmeTecTests
         private const string kNombreNueva = "Campaña del asistente 007";
         private int avisos;
         /// <summary>Closes any error box (the forms show them in their catch blocks) so a failing test cannot hang.</summary>
-        private readonly Timer vigilante = new Timer { Interval = 500 };
+        private readonly Timer vigilante;
 
         public AsistenteCampanyaTests()
         {
-            vigilante.Tick += delegate
-            {
-                foreach (Form caja in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    caja.Close();
-            };
-            vigilante.Start();
+            vigilante = Vigilante();
             Limpiar();
             AccesoDatos.Ejecutar("INSERT INTO RECURSO (idRecurso, descripcion, rutaFichero, nombreFichero, fechaCreacion) VALUES (?, 'Sintonía', 'x', 'sintonia', ?)", idAudio, DateTime.Now);
             AccesoDatos.Ejecutar("INSERT INTO AUDIO (idAudio) VALUES (?)", idAudio);
@@ -156,17 +152,6 @@ namespace RalmeTecTests
             DataGridView grid = Campo<DataGridView>(gestionar, "dgvCampanyas");
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(f => "Rebajas 007".Equals(f.Cells[0].Value)).Cells[0];
             return gestionar;
-        }
-
-        private static T Campo<T>(object formulario, string nombre)
-        {
-            for (Type tipo = formulario.GetType(); tipo != null; tipo = tipo.BaseType)
-            {
-                FieldInfo campo = tipo.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic);
-                if (campo != null)
-                    return (T)campo.GetValue(formulario);
-            }
-            throw new MissingFieldException(nombre);
         }
 
         private static void Pulsar(Form formulario, string boton)

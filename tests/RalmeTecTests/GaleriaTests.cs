@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -10,6 +9,8 @@ using System.Windows.Forms;
 using RalmeTec.Datasets;
 using RalmeTec.Formularios.AsistenteCampanyas;
 using Xunit;
+using static Comun.Procesos;
+using static RalmeTecTests.Formularios;
 
 // The 004 tests open forms and share one database and one list of open forms: one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -23,17 +24,12 @@ namespace RalmeTecTests
         private readonly string temporal = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         private readonly List<int> importados = new List<int>();
         /// <summary>Closes any error box (the forms show them in their catch blocks) so a failing test cannot hang.</summary>
-        private readonly Timer vigilante = new Timer { Interval = 500 };
+        private readonly Timer vigilante;
 
         public GaleriaTests()
         {
             Directory.CreateDirectory(temporal);
-            vigilante.Tick += delegate
-            {
-                foreach (Form caja in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    caja.Close();
-            };
-            vigilante.Start();
+            vigilante = Vigilante();
         }
 
         public void Dispose()
@@ -180,16 +176,6 @@ namespace RalmeTecTests
                 .Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
         }
 
-        private static string Ejecutar(string programa, string argumentos)
-        {
-            using (Process proceso = Process.Start(new ProcessStartInfo(programa, argumentos) { UseShellExecute = false, RedirectStandardOutput = true }))
-            {
-                string salida = proceso.StandardOutput.ReadToEnd();
-                proceso.WaitForExit();
-                return salida;
-            }
-        }
-
         /// <summary>The gallery stores Windows-style paths; outside programs and System.Drawing need this machine's.</summary>
         private static string Nativa(string ruta)
         {
@@ -204,11 +190,6 @@ namespace RalmeTecTests
         private static void Invocar(Form formulario, string manejador)
         {
             formulario.GetType().GetMethod(manejador, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(formulario, new object[] { null, EventArgs.Empty });
-        }
-
-        private static T Campo<T>(object formulario, string nombre)
-        {
-            return (T)formulario.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(formulario);
         }
     }
 }

@@ -3,10 +3,10 @@ using System.Data.Odbc;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using RalmeTec.Formularios;
 using Xunit;
+using static RalmeTecTests.Formularios;
 
 namespace RalmeTecTests
 {
@@ -89,11 +89,6 @@ namespace RalmeTecTests
             frm.Show();
             Application.DoEvents();
             return frm;
-        }
-
-        private static T Campo<T>(Form frm, string nombre)
-        {
-            return (T)frm.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
         }
 
         private static void Contacto(int idCampanya, string direccion, bool enviado)

@@ -9,6 +9,7 @@ using RalmeTec.Datasets;
 using RalmeTec.Formularios;
 using RalmeTec.Formularios.ConfigurarAutonomo;
 using Xunit;
+using static RalmeTecTests.Formularios;
 
 namespace RalmeTecTests
 {
@@ -22,7 +23,7 @@ namespace RalmeTecTests
         private readonly int puerto;
         private readonly string[] configuracion = { Configuracion.UrlConexion, Configuracion.Usuario, Configuracion.Password, Configuracion.NombreInstalacion, Configuracion.GuidInstalacion };
         /// <summary>Closes any error box (the forms show them in their catch blocks) so a failing test cannot hang.</summary>
-        private readonly Timer vigilante = new Timer { Interval = 500 };
+        private readonly Timer vigilante;
 
         public InstalacionEnRedTests()
         {
@@ -34,12 +35,7 @@ namespace RalmeTecTests
                 raiz = raiz.Parent;
             servidor = Assembly.LoadFrom(Path.Combine(raiz.FullName, "stubs", "ServidorStandIn", "bin", "Debug", "net48", "ServidorStandIn.exe")).GetType("ServidorStandIn.Servidor");
             puerto = (int)servidor.GetMethod("Start", new[] { typeof(string) }).Invoke(null, new object[] { carpeta });
-            vigilante.Tick += delegate
-            {
-                foreach (Form caja in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    caja.Close();
-            };
-            vigilante.Start();
+            vigilante = Vigilante();
         }
 
         public void Dispose()
@@ -176,11 +172,6 @@ namespace RalmeTecTests
             AccesoDatos.Ejecutar("DELETE FROM CAMPANYA WHERE idCampanyaCentral IN (91001, 91002, 91003)");
             AccesoDatos.Ejecutar("DELETE FROM CONTACTO WHERE direccionTerminal = ?", kTelefono);
             AccesoDatos.Ejecutar("DELETE FROM TERMINAL WHERE direccion = ?", kTelefono);
-        }
-
-        private static T Campo<T>(object objeto, string nombre)
-        {
-            return (T)objeto.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(objeto);
         }
     }
 }

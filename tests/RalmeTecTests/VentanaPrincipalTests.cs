@@ -10,6 +10,7 @@ using RalmeTec;
 using RalmeTec.Datasets;
 using RalmeTec.Formularios;
 using Xunit;
+using static RalmeTecTests.Formularios;
 
 namespace RalmeTecTests
 {
@@ -327,11 +328,6 @@ namespace RalmeTecTests
             System.Data.DataTable tabla = new System.Data.DataTable();
             AccesoDatos.Llenar(tabla, true, sql);
             Assert.Equal(filas, tabla.Rows.Cast<System.Data.DataRow>().Select(f => string.Join("|", f.ItemArray)));
-        }
-
-        private static T Campo<T>(object objeto, string nombre)
-        {
-            return (T)objeto.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(objeto);
         }
     }
 }

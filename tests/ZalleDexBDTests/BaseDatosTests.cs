@@ -1,7 +1,7 @@
 using System;
 using System.Data;
-using System.Data.Odbc;
 using Xunit;
+using static Comun.BaseDatos;
 using ZalleDexBD.DataSets;
 using Consultas = ZalleDexBD.DataSets.DsEnvioABluetoothTableAdapters.QueriesTableAdapter;
 using ConsultasControl = ZalleDexBD.DataSets.DsControlEnvioABluetoothTableAdapters.QueriesTableAdapter;
@@ -13,17 +13,6 @@ using ZalleDexBD.DataSets.DsSincronizacionPendientesYDetectadosTableAdapters;
 // Each test works on its own phone address or campaign, so they share the database.
 public class BaseDatosTests
 {
-    static object Sql(string sql, params object[] valores)
-    {
-        using (var conexion = new OdbcConnection("Driver=SQLite3;Database=" + System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZalleDex.db") + ";Timeout=5000"))
-        using (var comando = new OdbcCommand(sql, conexion))
-        {
-            foreach (object valor in valores) comando.Parameters.AddWithValue("?", valor);
-            conexion.Open();
-            return comando.ExecuteScalar();
-        }
-    }
-
     static string NuevaDireccion() { return Guid.NewGuid().ToString("N").Substring(0, 12).ToUpperInvariant(); }
 
     static DsControlEnvioABluetooth.CONTACTORow LeerContacto(int idCampanya, string direccion)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Odbc;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -9,6 +8,7 @@ using InTheHand.Net.Bluetooth;
 using InTheHand.Net.Sockets;
 using Brecham.Obex;
 using Xunit;
+using static Comun.BaseDatos;
 using ZalleDexCore;
 
 // The phone list of the Bluetooth stand-in is an environment variable of the process.
@@ -36,20 +36,6 @@ namespace ZalleDexCoreTests
             string ruta = Path.Combine(carpeta, "telefonos.txt");
             File.WriteAllLines(ruta, lineas);
             Environment.SetEnvironmentVariable("ZALLEDEX_TELEFONOS", ruta);
-        }
-
-        private static object Sql(string sql, params object[] valores)
-        {
-            using (OdbcConnection conexion = new OdbcConnection("Driver=SQLite3;Database=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZalleDex.db") + ";Timeout=5000"))
-            {
-                conexion.Open();
-                OdbcCommand comando = new OdbcCommand(sql, conexion);
-                foreach (object valor in valores)
-                {
-                    comando.Parameters.AddWithValue("?", valor);
-                }
-                return comando.ExecuteScalar();
-            }
         }
 
         private static int NuevaCampanya()
