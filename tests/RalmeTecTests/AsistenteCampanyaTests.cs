@@ -25,12 +25,12 @@ namespace RalmeTecTests
         {
             vigilante = Vigilante();
             Limpiar();
-            AccesoDatos.Ejecutar("INSERT INTO RECURSO (idRecurso, descripcion, rutaFichero, nombreFichero, fechaCreacion) VALUES (?, 'Sintonía', 'x', 'sintonia', ?)", idAudio, DateTime.Now);
+            AccesoDatos.Ejecutar("INSERT INTO RECURSO (idRecurso, descripcion, rutaFichero, nombreFichero, fechaCreacion) VALUES (?, ?, ?, ?, ?)", idAudio, "Sintonía", "x", "sintonia", DateTime.Now);
             AccesoDatos.Ejecutar("INSERT INTO AUDIO (idAudio) VALUES (?)", idAudio);
-            AccesoDatos.Ejecutar("INSERT INTO RECURSO (idRecurso, descripcion, rutaFichero, nombreFichero, fechaCreacion) VALUES (?, 'Cartel', 'y', 'cartel', ?)", idImagen, DateTime.Now);
+            AccesoDatos.Ejecutar("INSERT INTO RECURSO (idRecurso, descripcion, rutaFichero, nombreFichero, fechaCreacion) VALUES (?, ?, ?, ?, ?)", idImagen, "Cartel", "y", "cartel", DateTime.Now);
             AccesoDatos.Ejecutar("INSERT INTO IMAGEN (idImagen) VALUES (?)", idImagen);
             AccesoDatos.Ejecutar("INSERT INTO CAMPANYA (idCampanya, nombreCampanya, fechaCreacion, fechaInicio, fechaFin, audioCampanya, prioridadVideo, prioridadAudio, prioridadImagen, prioridadTexto, prioridadAplicacionJava, remitente, intentosConexionDispositivo, intentosConexionError) " +
-                "VALUES (?, 'Rebajas 007', ?, ?, ?, ?, 2, 1, 3, 4, 5, 'Tienda', 3, 3)", idCampanya, DateTime.Now, DateTime.Now.AddDays(1), DateTime.Now.AddDays(2), idAudio);
+                "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", idCampanya, "Rebajas 007", DateTime.Now, DateTime.Now.AddDays(1), DateTime.Now.AddDays(2), idAudio, 2, 1, 3, 4, 5, "Tienda", 3, 3);
             VariablesGlobales.dtCampanyaAsistente = null;
         }
 
@@ -99,7 +99,7 @@ namespace RalmeTecTests
 
             Assert.Equal("Rebajas 007 bis", AccesoDatos.Escalar("SELECT nombreCampanya FROM CAMPANYA WHERE idCampanya = ?", idCampanya));
             Assert.Equal(idAudio, AccesoDatos.EscalarEntero("SELECT audioCampanya FROM CAMPANYA WHERE idCampanya = ?", idCampanya));
-            Assert.Equal(0, AccesoDatos.EscalarEntero("SELECT COUNT(*) FROM CAMPANYA WHERE nombreCampanya = 'Rebajas 007'"));
+            Assert.Equal(0, AccesoDatos.EscalarEntero("SELECT COUNT(*) FROM CAMPANYA WHERE nombreCampanya = ?", "Rebajas 007"));
             Assert.Contains(Campo<DataGridView>(gestionar, "dgvCampanyas").Rows.Cast<DataGridViewRow>(), f => "Rebajas 007 bis".Equals(f.Cells[0].Value));
         }
 

@@ -89,15 +89,15 @@ namespace RalmeTecTests
             // and a phone not yet sent.
             string sintonia = Path.Combine(carpeta, "sintonia");
             File.WriteAllText(sintonia + ".mp3", "audio");
-            AccesoDatos.Ejecutar("INSERT INTO RECURSO (idRecurso, descripcion, rutaFichero, nombreFichero, fechaCreacion, idRecursoCentral) VALUES (91112, 'cartel', 'x', 'cartel', ?, 91012)", DateTime.Now);
-            AccesoDatos.Ejecutar("INSERT INTO IMAGEN (idImagen) VALUES (91112)");
-            AccesoDatos.Ejecutar("INSERT INTO ASIGNA_FORMATO_IMAGEN (idImagen, formatoImagen) VALUES (91112, 'jpg')");
-            AccesoDatos.Ejecutar("INSERT INTO RECURSO (idRecurso, descripcion, rutaFichero, nombreFichero, fechaCreacion, idRecursoCentral) VALUES (91113, 'sintonia', ?, 'sintonia', ?, 91013)", sintonia, DateTime.Now);
-            AccesoDatos.Ejecutar("INSERT INTO AUDIO (idAudio) VALUES (91113)");
-            AccesoDatos.Ejecutar("INSERT INTO CAMPANYA (idCampanya, nombreCampanya, fechaCreacion, fechaInicio, fechaFin, imagenCampanya, prioridadImagen, remitente, intentosConexionDispositivo, intentosConexionError, idCampanyaCentral) VALUES (91102, 'Antigua', ?, ?, ?, 91112, 1, 'Tienda', 3, 3, 91002)", DateTime.Now, DateTime.Now.AddYears(1), DateTime.Now.AddYears(2));
-            AccesoDatos.Ejecutar("INSERT INTO CAMPANYA (idCampanya, nombreCampanya, fechaCreacion, fechaInicio, fechaFin, audioCampanya, prioridadAudio, remitente, intentosConexionDispositivo, intentosConexionError, idCampanyaCentral) VALUES (91103, 'Retirada', ?, ?, ?, 91113, 1, 'Tienda', 3, 3, 91003)", DateTime.Now, DateTime.Now.AddYears(1), DateTime.Now.AddYears(2));
-            AccesoDatos.Ejecutar("INSERT INTO CONTACTO (idCampanya, direccionTerminal, fecha, recursoEnviado, enviado, numeroIntentos, numeroIntentosError) VALUES (91102, ?, ?, 91112, 1, 1, 0)", kTelefono, DateTime.Now);
-            AccesoDatos.Ejecutar("INSERT INTO TERMINAL (direccion, nombre) VALUES (?, 'Teléfono 010')", kTelefono);
+            AccesoDatos.Ejecutar("INSERT INTO RECURSO (idRecurso, descripcion, rutaFichero, nombreFichero, fechaCreacion, idRecursoCentral) VALUES (?, ?, ?, ?, ?, ?)", 91112, "cartel", "x", "cartel", DateTime.Now, 91012);
+            AccesoDatos.Ejecutar("INSERT INTO IMAGEN (idImagen) VALUES (?)", 91112);
+            AccesoDatos.Ejecutar("INSERT INTO ASIGNA_FORMATO_IMAGEN (idImagen, formatoImagen) VALUES (?, ?)", 91112, "jpg");
+            AccesoDatos.Ejecutar("INSERT INTO RECURSO (idRecurso, descripcion, rutaFichero, nombreFichero, fechaCreacion, idRecursoCentral) VALUES (?, ?, ?, ?, ?, ?)", 91113, "sintonia", sintonia, "sintonia", DateTime.Now, 91013);
+            AccesoDatos.Ejecutar("INSERT INTO AUDIO (idAudio) VALUES (?)", 91113);
+            AccesoDatos.Ejecutar("INSERT INTO CAMPANYA (idCampanya, nombreCampanya, fechaCreacion, fechaInicio, fechaFin, imagenCampanya, prioridadImagen, remitente, intentosConexionDispositivo, intentosConexionError, idCampanyaCentral) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", 91102, "Antigua", DateTime.Now, DateTime.Now.AddYears(1), DateTime.Now.AddYears(2), 91112, 1, "Tienda", 3, 3, 91002);
+            AccesoDatos.Ejecutar("INSERT INTO CAMPANYA (idCampanya, nombreCampanya, fechaCreacion, fechaInicio, fechaFin, audioCampanya, prioridadAudio, remitente, intentosConexionDispositivo, intentosConexionError, idCampanyaCentral) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", 91103, "Retirada", DateTime.Now, DateTime.Now.AddYears(1), DateTime.Now.AddYears(2), 91113, 1, "Tienda", 3, 3, 91003);
+            AccesoDatos.Ejecutar("INSERT INTO CONTACTO (idCampanya, direccionTerminal, fecha, recursoEnviado, enviado, numeroIntentos, numeroIntentosError) VALUES (?, ?, ?, ?, ?, ?, ?)", 91102, kTelefono, DateTime.Now, 91112, 1, 1, 0);
+            AccesoDatos.Ejecutar("INSERT INTO TERMINAL (direccion, nombre) VALUES (?, ?)", kTelefono, "Teléfono 010");
 
             // The server: campaign 91001 (new, a video and nothing else) and 91002 renamed
             File.WriteAllText(Path.Combine(carpeta, "central", "emisores.txt"), kGuid + "|tienda|Tienda 010\n");
@@ -128,18 +128,18 @@ namespace RalmeTecTests
             principal.Dispose();
 
             // The new campaign with its video downloaded into the gallery; its empty resources stay empty
-            DataTable nueva = Tabla("SELECT c.nombreCampanya, c.audioCampanya, r.rutaFichero FROM CAMPANYA c JOIN RECURSO r ON r.idRecurso = c.videoCampanya WHERE c.idCampanyaCentral = 91001");
+            DataTable nueva = Tabla("SELECT c.nombreCampanya, c.audioCampanya, r.rutaFichero FROM CAMPANYA c JOIN RECURSO r ON r.idRecurso = c.videoCampanya WHERE c.idCampanyaCentral = ?", 91001);
             Assert.Equal("Estreno", nueva.Rows[0]["nombreCampanya"]);
             Assert.Equal(DBNull.Value, nueva.Rows[0]["audioCampanya"]);
             Assert.StartsWith(RalmeTec.Constantes.kRutasFicheros.kDirectorioVideos, (string)nueva.Rows[0]["rutaFichero"]);
             Assert.Equal("video 3gp", File.ReadAllText(nueva.Rows[0]["rutaFichero"] + ".3gp"));
             // Every format of a resource beside the others, at its stored path
             Assert.Equal("video mp4", File.ReadAllText(nueva.Rows[0]["rutaFichero"] + ".mp4"));
-            Assert.Equal(2, AccesoDatos.EscalarEntero("SELECT COUNT(*) FROM ASIGNA_FORMATO_VIDEO f JOIN RECURSO r ON r.idRecurso = f.idVideo WHERE r.idRecursoCentral = 91011"));
+            Assert.Equal(2, AccesoDatos.EscalarEntero("SELECT COUNT(*) FROM ASIGNA_FORMATO_VIDEO f JOIN RECURSO r ON r.idRecurso = f.idVideo WHERE r.idRecursoCentral = ?", 91011));
             // The changed one updated, the removed one deleted with its resource and file
-            Assert.Equal("Renovada", AccesoDatos.Escalar("SELECT nombreCampanya FROM CAMPANYA WHERE idCampanya = 91102"));
-            Assert.Equal(0, AccesoDatos.EscalarEntero("SELECT COUNT(*) FROM CAMPANYA WHERE idCampanya = 91103"));
-            Assert.Equal(0, AccesoDatos.EscalarEntero("SELECT COUNT(*) FROM RECURSO WHERE idRecurso = 91113"));
+            Assert.Equal("Renovada", AccesoDatos.Escalar("SELECT nombreCampanya FROM CAMPANYA WHERE idCampanya = ?", 91102));
+            Assert.Equal(0, AccesoDatos.EscalarEntero("SELECT COUNT(*) FROM CAMPANYA WHERE idCampanya = ?", 91103));
+            Assert.Equal(0, AccesoDatos.EscalarEntero("SELECT COUNT(*) FROM RECURSO WHERE idRecurso = ?", 91113));
             Assert.False(File.Exists(sintonia + ".mp3"));
             // The contact and the phone reached the server with the central ids and are marked sent
             DataSet recibido = new DataSet();
@@ -151,16 +151,16 @@ namespace RalmeTecTests
             Assert.Equal(1, AccesoDatos.EscalarEntero("SELECT enviadoACentral FROM TERMINAL WHERE direccion = ?", kTelefono));
         }
 
-        private static DataTable Tabla(string sql)
+        private static DataTable Tabla(string sql, params object[] valores)
         {
             DataTable tabla = new DataTable();
-            AccesoDatos.Llenar(tabla, true, sql);
+            AccesoDatos.Llenar(tabla, true, sql, valores);
             return tabla;
         }
 
         private static void Limpiar()
         {
-            foreach (DataRow recurso in Tabla("SELECT idRecurso, rutaFichero FROM RECURSO WHERE idRecursoCentral IN (91011, 91012, 91013)").Rows)
+            foreach (DataRow recurso in Tabla("SELECT idRecurso, rutaFichero FROM RECURSO WHERE idRecursoCentral IN (?, ?, ?)", 91011, 91012, 91013).Rows)
             {
                 string ruta = ((string)recurso["rutaFichero"]).Replace('\\', '/');
                 if (Directory.Exists(Path.GetDirectoryName(ruta)))
@@ -169,7 +169,7 @@ namespace RalmeTecTests
                 foreach (string sql in new[] { "ASIGNA_FORMATO_VIDEO WHERE idVideo", "ASIGNA_FORMATO_IMAGEN WHERE idImagen", "VIDEO WHERE idVideo", "IMAGEN WHERE idImagen", "AUDIO WHERE idAudio", "RECURSO WHERE idRecurso" })
                     AccesoDatos.Ejecutar("DELETE FROM " + sql + " = ?", recurso["idRecurso"]);
             }
-            AccesoDatos.Ejecutar("DELETE FROM CAMPANYA WHERE idCampanyaCentral IN (91001, 91002, 91003)");
+            AccesoDatos.Ejecutar("DELETE FROM CAMPANYA WHERE idCampanyaCentral IN (?, ?, ?)", 91001, 91002, 91003);
             AccesoDatos.Ejecutar("DELETE FROM CONTACTO WHERE direccionTerminal = ?", kTelefono);
             AccesoDatos.Ejecutar("DELETE FROM TERMINAL WHERE direccion = ?", kTelefono);
         }

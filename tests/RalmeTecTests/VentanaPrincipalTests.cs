@@ -55,10 +55,10 @@ namespace RalmeTecTests
             if (principal != null)
                 principal.Dispose();
             servidor.GetMethod("Stop").Invoke(null, new object[] { puerto });
-            AccesoDatos.Ejecutar("DELETE FROM CAMPANYA WHERE idCampanya = 60001");
-            AccesoDatos.Ejecutar("DELETE FROM TEXTO WHERE idTexto = 60011");
-            AccesoDatos.Ejecutar("DELETE FROM RECURSO WHERE idRecurso = 60011");
-            AccesoDatos.Ejecutar("DELETE FROM CONTACTO WHERE idCampanya = 60001");
+            AccesoDatos.Ejecutar("DELETE FROM CAMPANYA WHERE idCampanya = ?", 60001);
+            AccesoDatos.Ejecutar("DELETE FROM TEXTO WHERE idTexto = ?", 60011);
+            AccesoDatos.Ejecutar("DELETE FROM RECURSO WHERE idRecurso = ?", 60011);
+            AccesoDatos.Ejecutar("DELETE FROM CONTACTO WHERE idCampanya = ?", 60001);
             AccesoDatos.Ejecutar("DELETE FROM TERMINAL WHERE direccion = ?", kTelefono);
             Environment.SetEnvironmentVariable("ZALLEDEX_TELEFONOS", null);
             if (habiaClaveRegistro)
@@ -79,7 +79,7 @@ namespace RalmeTecTests
             Campo<Button>(principal, "btnEmpezar").PerformClick();
             ListView lista = Campo<ListView>(Campo<Control>(principal, "ctrMostrarProgresoCampanya1"), "listViewContactos");
             string recibido = Path.Combine(carpeta, kTelefono, "saludo006.txt");
-            Esperar(() => File.Exists(recibido) && lista.Items.Count == 1 && AccesoDatos.EscalarEntero("SELECT COUNT(*) FROM CONTACTO WHERE idCampanya = 60001 AND enviado = 1") == 1);
+            Esperar(() => File.Exists(recibido) && lista.Items.Count == 1 && AccesoDatos.EscalarEntero("SELECT COUNT(*) FROM CONTACTO WHERE idCampanya = ? AND enviado = ?", 60001, 1) == 1);
             Assert.Equal("Hola 006", File.ReadAllText(recibido));
             Assert.Equal(new[] { "Teléfono 006", kTelefono, "Nokia 6230" }, new[] { lista.Items[0].Text, lista.Items[0].SubItems[1].Text, lista.Items[0].SubItems[3].Text });
             Assert.Equal("Saludo 006", Campo<ToolStripStatusLabel>(principal, "lblCampanya").Text);
@@ -289,10 +289,10 @@ namespace RalmeTecTests
         private void CampanyaDeTexto()
         {
             File.WriteAllText(Path.Combine(carpeta, "saludo006.txt"), "Hola 006");
-            AccesoDatos.Ejecutar("INSERT INTO RECURSO (idRecurso, descripcion, rutaFichero, nombreFichero, fechaCreacion) VALUES (60011, 'Saludo', ?, 'saludo006', ?)", Path.Combine(carpeta, "saludo006"), DateTime.Now);
-            AccesoDatos.Ejecutar("INSERT INTO TEXTO (idTexto, extension) VALUES (60011, 'txt')");
-            AccesoDatos.Ejecutar("INSERT INTO CAMPANYA (idCampanya, nombreCampanya, fechaCreacion, fechaInicio, fechaFin, textoCampanya, prioridadTexto, remitente, intentosConexionDispositivo, intentosConexionError) VALUES (60001, 'Saludo 006', ?, ?, ?, 60011, 1, 'ZalleDex', 3, 3)",
-                DateTime.Now, new DateTime(2000, 1, 1), DateTime.Now.AddDays(1));
+            AccesoDatos.Ejecutar("INSERT INTO RECURSO (idRecurso, descripcion, rutaFichero, nombreFichero, fechaCreacion) VALUES (?, ?, ?, ?, ?)", 60011, "Saludo", Path.Combine(carpeta, "saludo006"), "saludo006", DateTime.Now);
+            AccesoDatos.Ejecutar("INSERT INTO TEXTO (idTexto, extension) VALUES (?, ?)", 60011, "txt");
+            AccesoDatos.Ejecutar("INSERT INTO CAMPANYA (idCampanya, nombreCampanya, fechaCreacion, fechaInicio, fechaFin, textoCampanya, prioridadTexto, remitente, intentosConexionDispositivo, intentosConexionError) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                60001, "Saludo 006", DateTime.Now, new DateTime(2000, 1, 1), DateTime.Now.AddDays(1), 60011, 1, "ZalleDex", 3, 3);
         }
 
         /// <summary>Shows the standalone main window, as Program does (its Load reports the use and loads the models).</summary>

@@ -109,7 +109,7 @@ public class BaseDatosTests
         Assert.Equal(0, adaptador.FillByDireccion(tabla, direccion));
         Assert.Equal(0, tabla.Count);
         adaptador.Insert(direccion, "Nokia Ana", false);
-        Sql("UPDATE TERMINAL SET enviadoACentral = 1 WHERE direccion = ?", direccion);
+        Sql("UPDATE TERMINAL SET enviadoACentral = ? WHERE direccion = ?", 1, direccion);
 
         adaptador.FillByDireccion(tabla, direccion);
         Assert.Equal(1, tabla.Count);
@@ -128,7 +128,7 @@ public class BaseDatosTests
     public void CampanyaPasaAEnCursoFinalizadaYAbortada()
     {
         string nombre = "Rebajas " + NuevaDireccion();
-        Sql("INSERT INTO CAMPANYA (nombreCampanya, intentosConexionDispositivo, intentosConexionError) VALUES (?, 3, 2)", nombre);
+        Sql("INSERT INTO CAMPANYA (nombreCampanya, intentosConexionDispositivo, intentosConexionError) VALUES (?, ?, ?)", nombre, 3, 2);
         int id = Convert.ToInt32(Sql("SELECT idCampanya FROM CAMPANYA WHERE nombreCampanya = ?", nombre));
         var consultas = new ConsultasControl();
         Func<string> estado = () => Sql("SELECT enCurso || finalizada || abortada || ifnull(motivoAborto, '') FROM CAMPANYA WHERE idCampanya = ?", id).ToString();
@@ -146,8 +146,8 @@ public class BaseDatosTests
     public void UserAgentPorCabeceraDeDireccion()
     {
         string cabecera = NuevaDireccion().Substring(0, 6);
-        Sql("INSERT INTO MODELO (cabeceraDireccion, userAgent, nombreUserFriendly) VALUES (?, 'Nokia6230/2.0', 'Nokia 6230')", cabecera);
-        Sql("INSERT INTO MODELO (cabeceraDireccion, nombreUserFriendly) VALUES (?, 'Sin agente')", cabecera + "X");
+        Sql("INSERT INTO MODELO (cabeceraDireccion, userAgent, nombreUserFriendly) VALUES (?, ?, ?)", cabecera, "Nokia6230/2.0", "Nokia 6230");
+        Sql("INSERT INTO MODELO (cabeceraDireccion, nombreUserFriendly) VALUES (?, ?)", cabecera + "X", "Sin agente");
 
         Assert.Equal("Nokia6230/2.0", new Consultas().ObtenerUserAgent(cabecera));
         Assert.Null(new Consultas().ObtenerUserAgent(cabecera + "X"));

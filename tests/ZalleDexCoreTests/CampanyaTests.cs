@@ -53,8 +53,8 @@ namespace ZalleDexCoreTests
         [Fact]
         public void CampanyaMandaACadaTelefonoSuArchivoYPararLaAborta()
         {
-            Sql("DELETE FROM MODELO WHERE cabeceraDireccion IN ('0019B7', '001A8A')");
-            Sql("INSERT INTO MODELO (cabeceraDireccion, userAgent) VALUES ('0019B7', 'Nokia6230/2.0 (03.15) Profile/MIDP-2.0'), ('001A8A', 'SAMSUNG-SGH-E250')");
+            Sql("DELETE FROM MODELO WHERE cabeceraDireccion IN (?, ?)", "0019B7", "001A8A");
+            Sql("INSERT INTO MODELO (cabeceraDireccion, userAgent) VALUES (?, ?), (?, ?)", "0019B7", "Nokia6230/2.0 (03.15) Profile/MIDP-2.0", "001A8A", "SAMSUNG-SGH-E250");
             Telefonos("0019B7000001|Nokia 6230|0x20C|acepta", "00AA00000002|Desconocido|0x20C|acepta", "001A8A000003|Samsung|516|acepta",
                 "0019B7000004|Rechaza|0x20C|rechaza", "0019B7000005|Callado|0x204|no responde", "0019B7000006|Portatil|0x10C|acepta");
             List<EnvioCampanya.ObjetoEnviable> lista = new List<EnvioCampanya.ObjetoEnviable>();
@@ -91,7 +91,8 @@ namespace ZalleDexCoreTests
             Assert.Equal("0100,0,2,12", Contacto(id, "0019B7000004"));
             Assert.Equal("0001,1,0,12", Contacto(id, "0019B7000005"));
             Assert.Null(Contacto(id, "0019B7000006"));
-            Assert.Equal(5L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM TERMINAL WHERE direccion IN ('0019B7000001', '00AA00000002', '001A8A000003', '0019B7000004', '0019B7000005', '0019B7000006') AND enviadoACentral = 0")));
+            Assert.Equal(5L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM TERMINAL WHERE direccion IN (?, ?, ?, ?, ?, ?) AND enviadoACentral = ?",
+                "0019B7000001", "00AA00000002", "001A8A000003", "0019B7000004", "0019B7000005", "0019B7000006", 0)));
             Assert.Equal("0,0,1,Campaña abortada por el usuario", Sql("SELECT enCurso || ',' || finalizada || ',' || abortada || ',' || motivoAborto FROM CAMPANYA WHERE idCampanya = ?", id));
         }
 
