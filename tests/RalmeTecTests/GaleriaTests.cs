@@ -114,7 +114,7 @@ namespace RalmeTecTests
         public void Galeria_MuestraPorTipoYDevuelveElElegido()
         {
             foreach (int id in new[] { idVideoSembrado, idAudioSembrado })
-                AccesoDatos.Ejecutar("INSERT INTO RECURSO (idRecurso, descripcion, rutaFichero, nombreFichero, fechaCreacion) VALUES (?, ?, ?, 'envio', ?)", id, "Recurso " + id, temporal + "/x", DateTime.Now);
+                AccesoDatos.Ejecutar("INSERT INTO RECURSO (idRecurso, descripcion, rutaFichero, nombreFichero, fechaCreacion) VALUES (?, ?, ?, ?, ?)", id, "Recurso " + id, temporal + "/x", "envio", DateTime.Now);
             AccesoDatos.Ejecutar("INSERT INTO VIDEO (idVideo) VALUES (?)", idVideoSembrado);
             AccesoDatos.Ejecutar("INSERT INTO AUDIO (idAudio) VALUES (?)", idAudioSembrado);
 

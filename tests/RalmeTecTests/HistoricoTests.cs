@@ -1,11 +1,11 @@
 using System;
-using System.Data.Odbc;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using RalmeTec.Datasets;
 using RalmeTec.Formularios;
 using Xunit;
+using static Comun.Procesos;
 using static RalmeTecTests.Formularios;
 
 namespace RalmeTecTests
@@ -19,9 +19,9 @@ namespace RalmeTecTests
         {
             Dispose();
             // The current campaign starts long ago so it comes first among any campaign running now.
-            Ejecutar("INSERT INTO CAMPANYA (idCampanya, nombreCampanya, fechaInicio, fechaFin) VALUES (?, ?, ?, ?)", idActual, "Campaña en curso", new DateTime(2000, 1, 1), DateTime.Now.AddDays(1));
-            Ejecutar("INSERT INTO CAMPANYA (idCampanya, nombreCampanya, fechaInicio, fechaFin) VALUES (?, ?, ?, ?)", idPasada, "Rebajas de enero", new DateTime(2001, 1, 1), new DateTime(2001, 1, 31));
-            Ejecutar("INSERT INTO TERMINAL (direccion, nombre) VALUES (?, ?)", "00A0C6909011", "Nokia de Ana");
+            AccesoDatos.Ejecutar("INSERT INTO CAMPANYA (idCampanya, nombreCampanya, fechaInicio, fechaFin) VALUES (?, ?, ?, ?)", idActual, "Campaña en curso", new DateTime(2000, 1, 1), DateTime.Now.AddDays(1));
+            AccesoDatos.Ejecutar("INSERT INTO CAMPANYA (idCampanya, nombreCampanya, fechaInicio, fechaFin) VALUES (?, ?, ?, ?)", idPasada, "Rebajas de enero", new DateTime(2001, 1, 1), new DateTime(2001, 1, 31));
+            AccesoDatos.Ejecutar("INSERT INTO TERMINAL (direccion, nombre) VALUES (?, ?)", "00A0C6909011", "Nokia de Ana");
             Contacto(idActual, "00A0C6909011", true);
             Contacto(idActual, "00A0C6909012", false);
             Contacto(idPasada, "00A0C6909011", true);
@@ -31,9 +31,9 @@ namespace RalmeTecTests
 
         public void Dispose()
         {
-            Ejecutar("DELETE FROM CONTACTO WHERE idCampanya IN (?, ?)", idActual, idPasada);
-            Ejecutar("DELETE FROM CAMPANYA WHERE idCampanya IN (?, ?)", idActual, idPasada);
-            Ejecutar("DELETE FROM TERMINAL WHERE direccion = ?", "00A0C6909011");
+            AccesoDatos.Ejecutar("DELETE FROM CONTACTO WHERE idCampanya IN (?, ?)", idActual, idPasada);
+            AccesoDatos.Ejecutar("DELETE FROM CAMPANYA WHERE idCampanya IN (?, ?)", idActual, idPasada);
+            AccesoDatos.Ejecutar("DELETE FROM TERMINAL WHERE direccion = ?", "00A0C6909011");
         }
 
         [Fact]
@@ -72,9 +72,7 @@ namespace RalmeTecTests
                 frm.IdCampanya = idPasada;
                 frm.GuardarPdf(ruta);
             }
-            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", ruta + " -") { UseShellExecute = false, RedirectStandardOutput = true });
-            string texto = pdftotext.StandardOutput.ReadToEnd();
-            pdftotext.WaitForExit();
+            string texto = Ejecutar("pdftotext", ruta + " -");
             File.Delete(ruta);
             Assert.Contains("Rebajas de enero", texto);
             Assert.Contains("Total detectados: 3", texto);
@@ -93,19 +91,7 @@ namespace RalmeTecTests
 
         private static void Contacto(int idCampanya, string direccion, bool enviado)
         {
-            Ejecutar("INSERT INTO CONTACTO (idCampanya, direccionTerminal, fecha, enviado, numeroIntentos) VALUES (?, ?, ?, ?, 1)", idCampanya, direccion, DateTime.Now, enviado);
-        }
-
-        private static void Ejecutar(string sql, params object[] valores)
-        {
-            using (OdbcConnection conexion = new OdbcConnection("Driver=SQLite3;Database=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZalleDex.db") + ";Timeout=5000"))
-            using (OdbcCommand comando = new OdbcCommand(sql, conexion))
-            {
-                foreach (object valor in valores)
-                    comando.Parameters.AddWithValue("?", valor);
-                conexion.Open();
-                comando.ExecuteNonQuery();
-            }
+            AccesoDatos.Ejecutar("INSERT INTO CONTACTO (idCampanya, direccionTerminal, fecha, enviado, numeroIntentos) VALUES (?, ?, ?, ?, ?)", idCampanya, direccion, DateTime.Now, enviado, 1);
         }
     }
 }
