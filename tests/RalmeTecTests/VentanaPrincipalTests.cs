@@ -17,7 +17,7 @@ namespace RalmeTecTests
     /// <summary>The main window's jobs: campaigns started and stopped, its menus, the tray and the usage report.</summary>
     public class VentanaPrincipalTests : IDisposable
     {
-        private const string kTelefono = "0019B7AABB06";
+        private const string kTelefono = "0019B7AABB06", kTelefonoK750 = "0017E5AABB07";
         private readonly string carpeta = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         private readonly Type servidor;
         private readonly int puerto;
@@ -57,9 +57,12 @@ namespace RalmeTecTests
             servidor.GetMethod("Stop").Invoke(null, new object[] { puerto });
             AccesoDatos.Ejecutar("DELETE FROM CAMPANYA WHERE idCampanya = ?", 60001);
             AccesoDatos.Ejecutar("DELETE FROM TEXTO WHERE idTexto = ?", 60011);
-            AccesoDatos.Ejecutar("DELETE FROM RECURSO WHERE idRecurso = ?", 60011);
+            AccesoDatos.Ejecutar("DELETE FROM ASIGNA_FORMATO_IMAGEN WHERE idImagen = ?", 60012);
+            AccesoDatos.Ejecutar("DELETE FROM IMAGEN WHERE idImagen = ?", 60012);
+            AccesoDatos.Ejecutar("DELETE FROM APLICACION_JAVA WHERE IdAplicacionJava = ?", 60013);
+            AccesoDatos.Ejecutar("DELETE FROM RECURSO WHERE idRecurso IN (?, ?, ?)", 60011, 60012, 60013);
             AccesoDatos.Ejecutar("DELETE FROM CONTACTO WHERE idCampanya = ?", 60001);
-            AccesoDatos.Ejecutar("DELETE FROM TERMINAL WHERE direccion = ?", kTelefono);
+            AccesoDatos.Ejecutar("DELETE FROM TERMINAL WHERE direccion IN (?, ?)", kTelefono, kTelefonoK750);
             Environment.SetEnvironmentVariable("ZALLEDEX_TELEFONOS", null);
             if (habiaClaveRegistro)
                 Registry.CurrentUser.OpenSubKey("Software\\TaldeFen", true).DeleteValue("IdInternoEmisor", false);
@@ -72,15 +75,24 @@ namespace RalmeTecTests
         public void Empezar_MandaLaCampanyaALosTelefonosConProgresoYContadores()
         {
             CampanyaDeTexto();
+            // An image in every format before the text: the Nokia 6230 (jpg and gif) gets the first in the formats' priority order
+            AccesoDatos.Ejecutar("INSERT INTO RECURSO (idRecurso, descripcion, rutaFichero, nombreFichero, fechaCreacion) VALUES (?, ?, ?, ?, ?)", 60012, "Oferta", Path.Combine(carpeta, "oferta006"), "oferta006", DateTime.Now);
+            AccesoDatos.Ejecutar("INSERT INTO IMAGEN (idImagen) VALUES (?)", 60012);
+            foreach (string formato in new[] { "bmp", "png", "gif", "jpg" })
+            {
+                File.WriteAllText(Path.Combine(carpeta, "oferta006." + formato), "imagen " + formato);
+                AccesoDatos.Ejecutar("INSERT INTO ASIGNA_FORMATO_IMAGEN (idImagen, formatoImagen) VALUES (?, ?)", 60012, formato);
+            }
+            AccesoDatos.Ejecutar("UPDATE CAMPANYA SET imagenCampanya = ?, prioridadImagen = ?, prioridadTexto = ? WHERE idCampanya = ?", 60012, 1, 2, 60001);
             File.WriteAllText(Path.Combine(carpeta, "telefonos.txt"), kTelefono + "|Teléfono 006|0x20C|acepta\n");
             Environment.SetEnvironmentVariable("ZALLEDEX_TELEFONOS", Path.Combine(carpeta, "telefonos.txt"));
             Abrir();
 
             Campo<Button>(principal, "btnEmpezar").PerformClick();
             ListView lista = Campo<ListView>(Campo<Control>(principal, "ctrMostrarProgresoCampanya1"), "listViewContactos");
-            string recibido = Path.Combine(carpeta, kTelefono, "saludo006.txt");
+            string recibido = Path.Combine(carpeta, kTelefono, "oferta006.jpg");
             Esperar(() => File.Exists(recibido) && lista.Items.Count == 1 && AccesoDatos.EscalarEntero("SELECT COUNT(*) FROM CONTACTO WHERE idCampanya = ? AND enviado = ?", 60001, 1) == 1);
-            Assert.Equal("Hola 006", File.ReadAllText(recibido));
+            Assert.Equal(new[] { recibido }, Directory.GetFiles(Path.Combine(carpeta, kTelefono)));
             Assert.Equal(new[] { "Teléfono 006", kTelefono, "Nokia 6230" }, new[] { lista.Items[0].Text, lista.Items[0].SubItems[1].Text, lista.Items[0].SubItems[3].Text });
             Assert.Equal("Saludo 006", Campo<ToolStripStatusLabel>(principal, "lblCampanya").Text);
 
@@ -90,6 +102,25 @@ namespace RalmeTecTests
             Campo<Button>(principal, "btnParar").PerformClick();
             Assert.True(Campo<Button>(principal, "btnEmpezar").Enabled);
             Assert.Equal("<ninguna>", Campo<ToolStripStatusLabel>(principal, "lblCampanya").Text);
+        }
+
+        [Fact]
+        public void Empezar_LaAplicacionJavaVaALosTelefonosQueLaSoportanYElTextoALosDemas()
+        {
+            CampanyaDeTexto();
+            File.WriteAllText(Path.Combine(carpeta, "juego006.jar"), "jar 006");
+            AccesoDatos.Ejecutar("INSERT INTO RECURSO (idRecurso, descripcion, rutaFichero, nombreFichero, fechaCreacion) VALUES (?, ?, ?, ?, ?)", 60013, "Juego", Path.Combine(carpeta, "juego006.jar"), "juego006", DateTime.Now);
+            AccesoDatos.Ejecutar("INSERT INTO APLICACION_JAVA (IdAplicacionJava, perfilMIDP) VALUES (?, ?)", 60013, "MIDP-2.0");
+            AccesoDatos.Ejecutar("UPDATE CAMPANYA SET aplicacionJava = ?, prioridadAplicacionJava = ?, prioridadTexto = ? WHERE idCampanya = ?", 60013, 1, 2, 60001);
+            File.WriteAllText(Path.Combine(carpeta, "telefonos.txt"), kTelefono + "|Nokia 006|0x20C|acepta\n" + kTelefonoK750 + "|K750 006|0x20C|acepta\n");
+            Environment.SetEnvironmentVariable("ZALLEDEX_TELEFONOS", Path.Combine(carpeta, "telefonos.txt"));
+            Abrir();
+
+            Campo<Button>(principal, "btnEmpezar").PerformClick();
+            Esperar(() => AccesoDatos.EscalarEntero("SELECT COUNT(*) FROM CONTACTO WHERE idCampanya = ? AND enviado = ?", 60001, 1) == 2);
+            Assert.Equal("jar 006", File.ReadAllText(Path.Combine(carpeta, kTelefono, "juego006.jar")));
+            Assert.Equal("Hola 006", File.ReadAllText(Path.Combine(carpeta, kTelefonoK750, "saludo006.txt")));
+            Campo<Button>(principal, "btnParar").PerformClick();
         }
 
         [Fact]
