@@ -25,6 +25,8 @@ namespace BarraProgresoInfinito
             formulario.Controls.Add(barra);
             reloj.Tick += delegate
             {
+                // Mono does not draw the Marquee style: the timer moves the bar along instead.
+                barra.Value = (barra.Value + 10) % (barra.Maximum + 10);
                 try
                 {
                     string[] estado = File.ReadAllText(rutaEstado).Split('|');

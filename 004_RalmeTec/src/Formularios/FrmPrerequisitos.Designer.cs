@@ -30,9 +30,10 @@ namespace RalmeTec.Formularios
             this.lblPrerequisitos.Name = "lblPrerequisitos";
             this.lblPrerequisitos.Size = new System.Drawing.Size(360, 90);
             this.lblPrerequisitos.TabIndex = 0;
-            this.lblPrerequisitos.Text = "No se ha encontrado ningún adaptador Bluetooth en este ordenador.\n\n" +
+            this.lblPrerequisitos.Text = "No se ha encontrado ningún adaptador Bluetooth en este ordenador, " +
+                "así que la campaña se ha parado y queda como abortada.\n\n" +
                 "Para mandar campañas ZalleDex necesita un adaptador Bluetooth instalado y encendido. " +
-                "Conéctelo o actívelo y vuelva a pulsar Empezar.";
+                "Conéctelo o actívelo antes de empezar otra campaña.";
             // 
             // btnAceptar
             // 
