@@ -18,9 +18,10 @@ namespace ActualizadorZalleDex.Utilidad
             {
                 try
                 {
+                    string modulo = proceso.MainModule.ModuleName.ToLower();
                     // Under Mono the module is the runtime (mono-sgen): then the image is the assembly on its command line.
-                    if (proceso.MainModule.ModuleName.ToLower() == _nombreImagenProceso
-                        || (proceso.MainModule.ModuleName.ToLower().StartsWith("mono") && Array.Exists(File.ReadAllText("/proc/" + proceso.Id + "/cmdline").Split('\0'), a => Path.GetFileName(a).ToLower() == _nombreImagenProceso)))
+                    if (modulo == _nombreImagenProceso
+                        || (modulo.StartsWith("mono") && Array.Exists(File.ReadAllText("/proc/" + proceso.Id + "/cmdline").Split('\0'), a => Path.GetFileName(a).ToLower() == _nombreImagenProceso)))
                     {
                         enEjecucion = true;
                         break;
