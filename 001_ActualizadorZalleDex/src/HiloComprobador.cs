@@ -514,17 +514,17 @@ namespace ActualizadorZalleDex
                 sw.Write("<xml>");
                 foreach (KeyValuePair<String, List<AccionPendiente>> entry in accionesPendientesAlmacenar)
                 {
-                    sw.Write("<" + entry.Key + ">");
-                    sw.Write("<procesoSensible>" + xmlActualizaciones.listaAplicacionesProcesosSensibles[entry.Key] + "</procesoSensible>");
+                    sw.Write("<" + XmlConvert.EncodeLocalName(entry.Key) + ">");
+                    sw.Write("<procesoSensible>" + System.Security.SecurityElement.Escape(xmlActualizaciones.listaAplicacionesProcesosSensibles[entry.Key]) + "</procesoSensible>");
                     foreach (AccionPendiente accion in entry.Value)
                     {
                         sw.Write("<accion>");
                         sw.Write("<tipo>move</tipo>");
-                        sw.Write("<fuente>" + accion.fuente + "</fuente>");
-                        sw.Write("<destino>" + accion.destino + "</destino>");
+                        sw.Write("<fuente>" + System.Security.SecurityElement.Escape(accion.fuente) + "</fuente>");
+                        sw.Write("<destino>" + System.Security.SecurityElement.Escape(accion.destino) + "</destino>");
                         sw.Write("</accion>");
                     }
-                    sw.Write("</" + entry.Key + ">");
+                    sw.Write("</" + XmlConvert.EncodeLocalName(entry.Key) + ">");
                 }
                 sw.Write("</xml>");
             }

@@ -134,7 +134,7 @@ namespace ActualizadorTests
 		[Fact]
 		public void ProcesoSensible_LaActualizacionQuedaPendienteYSeAplicaAlTerminar()
 		{
-			XmlServidor(ProcesoSensible(), Descarga("ZalleDex.exe", "nuevo", "\\", Md5("nuevo")));
+			XmlServidor(ProcesoSensible(), Descarga("ZalleDex.exe", "nuevo", "\\", Md5("nuevo")) + Descarga("lib1.dll", "nuevo", "\\R&amp;D\\", Md5("nuevo")));
 			File.WriteAllText(Local("ZalleDex.exe"), "viejo");
 			Ciclo();
 			Assert.Equal("viejo", Leer("ZalleDex.exe"));
@@ -146,6 +146,7 @@ namespace ActualizadorTests
 			sensible.WaitForExit();
 			Ciclo();
 			Assert.Equal("nuevo", Leer("ZalleDex.exe"));
+			Assert.Equal("nuevo", Leer("R&D/lib1.dll"));
 			Assert.False(File.Exists(Local("tmp/ZalleDex.exe")));
 			Assert.DoesNotContain("ZalleDex", Leer("config.xml"));
 		}
