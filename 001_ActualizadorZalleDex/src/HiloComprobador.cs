@@ -30,6 +30,8 @@ namespace ActualizadorZalleDex
 
 		// Diccionario que almacena la aplicación con una lista de acciones pendientes
         private Dictionary<String, List<AccionPendiente>> accionesPendientes;
+        // Diccionario que almacena la aplicación con la lista de acciones realizadas en la comprobación, para notificarla
+        private Dictionary<String, List<AccionPendiente>> accionesRealizadas;
 
         // Caso especial de acción pendiente. Se usada cuando para alguna aplicación hay necesidad de mover un archivo destino. Como en el caso del executable que no puede sobreescribirse si está en ejecución. En este caso la acción se guarda como pendiente, y el executable se copia en la carpeta temporal.
         private class AccionPendiente
@@ -61,6 +63,7 @@ namespace ActualizadorZalleDex
             logActualizador = new SystemLog.SystemLog(kConst.kRutaFicheroLogs);
             credencialesConexion = CredentialCache.DefaultNetworkCredentials;
 			accionesPendientes = new Dictionary<String, List<AccionPendiente>>();
+            accionesRealizadas = new Dictionary<String, List<AccionPendiente>>();
 			usuario    = "";
 			password   = "";
 			idioma     = "";
@@ -137,6 +140,11 @@ namespace ActualizadorZalleDex
                                     {
                                         File.Copy(accion.fuente, accion.destino, true);
                                         File.Delete(accion.fuente);
+                                        if (!accionesRealizadas.ContainsKey(accionesPendientesApp.Key))
+                                        {
+                                            accionesRealizadas.Add(accionesPendientesApp.Key, new List<AccionPendiente>());
+                                        }
+                                        accionesRealizadas[accionesPendientesApp.Key].Add(accion);
 
                                         logActualizador.InsertLineLogError("Movemos un archivo de " + accion.fuente + " a " + accion.destino+"\n");
                                     }
@@ -174,7 +182,7 @@ namespace ActualizadorZalleDex
                         GuardarAccionesPendientes(accionesPendientesAlmacenar, xmlActualizaciones, kConst.kRutaFicheroConfiguracion);
 
                         // Genera el archivo de aplicaciones actualizadas
-                        ActualizarXmlNotificacionActualizaciones(accionesPendientesAlmacenar, kConst.kRutaFicheroNotificacionActualizaciones);
+                        ActualizarXmlNotificacionActualizaciones(accionesRealizadas, kConst.kRutaFicheroNotificacionActualizaciones);
 
                         // Borrar los archivos sobrantes. (Que no estén definidos en la configuración de netupdate)
                         foreach (KeyValuePair<String, List<AccionActualizacion>> app in xmlActualizaciones.listaAplicacionesYAcciones)
@@ -205,6 +213,7 @@ namespace ActualizadorZalleDex
                         // Comprueba continuamente las altas, bajas y acciones pendientes, asi que debe borrar siempre el diccionario, tanto si hay errores como si no.
                         accionesPendientes.Clear();
                         accionesPendientesAlmacenar.Clear();
+                        accionesRealizadas.Clear();
                     }
                     // Espera un timeout antes de repetir la comprobación (descontando el tiempo de comprobación).
                     DateTime tiempoComprobacionFinal = DateTime.Now;
@@ -231,7 +240,7 @@ namespace ActualizadorZalleDex
             }
         }
 
-        private void ActualizarXmlNotificacionActualizaciones(Dictionary<String, List<AccionPendiente>> listaAccionesPendientesAlmacenar, String rutaFichero)
+        private void ActualizarXmlNotificacionActualizaciones(Dictionary<String, List<AccionPendiente>> listaAccionesRealizadas, String rutaFichero)
         {
             StreamWriter sw = null;
 
@@ -242,7 +251,7 @@ namespace ActualizadorZalleDex
                 sw.WriteLine("<?xml version=\"1.0\" encoding=\"utf-8\"?>");
                 sw.WriteLine("<xml>");
                 sw.WriteLine("<aplicacionesActualizadas>");
-                foreach (KeyValuePair<String, List<AccionPendiente>> entry in listaAccionesPendientesAlmacenar)
+                foreach (KeyValuePair<String, List<AccionPendiente>> entry in listaAccionesRealizadas)
                 {
                     sw.WriteLine("<aplicacion>");
                     sw.WriteLine("<nombre>");
@@ -463,6 +472,11 @@ namespace ActualizadorZalleDex
                             File.Copy(rutaFicheroAMover, rutaDestino, true);
 
                             File.Delete(rutaFicheroAMover);
+                            if (!accionesRealizadas.ContainsKey(aplicacion))
+                            {
+                                accionesRealizadas.Add(aplicacion, new List<AccionPendiente>());
+                            }
+                            accionesRealizadas[aplicacion].Add(new AccionPendiente(rutaFicheroAMover, rutaDestino));
 
                         }
                         else

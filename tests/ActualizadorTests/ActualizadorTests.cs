@@ -140,13 +140,14 @@ namespace ActualizadorTests
 			Assert.Equal("viejo", Leer("ZalleDex.exe"));
 			Assert.Equal("nuevo", Leer("tmp/ZalleDex.exe"));
 			Assert.Contains("<tipo>move</tipo>", Leer("config.xml"));
-			Assert.Contains("ZalleDex", Leer("actualizaciones.xml"));
+			Assert.DoesNotContain("ZalleDex", Leer("actualizaciones.xml"));
 
 			sensible.Kill();
 			sensible.WaitForExit();
 			Ciclo();
 			Assert.Equal("nuevo", Leer("ZalleDex.exe"));
 			Assert.Equal("nuevo", Leer("R&D/lib1.dll"));
+			Assert.Contains("ZalleDex", Leer("actualizaciones.xml"));
 			Assert.False(File.Exists(Local("tmp/ZalleDex.exe")));
 			Assert.DoesNotContain("ZalleDex", Leer("config.xml"));
 		}
