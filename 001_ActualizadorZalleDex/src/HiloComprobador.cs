@@ -217,6 +217,7 @@ namespace ActualizadorZalleDex
                     }
                     // Espera un timeout antes de repetir la comprobación (descontando el tiempo de comprobación).
                     DateTime tiempoComprobacionFinal = DateTime.Now;
+                    tiempoEspera = new TimeSpan(0, 0, 0);
                     if (tiempoComprobacionFinal - tiempoComprobacionInicial < timeoutComprobaciones)
                     {
                         tiempoEspera = timeoutComprobaciones - (tiempoComprobacionFinal - tiempoComprobacionInicial);
