@@ -29,6 +29,18 @@ namespace ActualizadorZalleDex.Utilidad
                 }
                 catch (Exception)
                 {
+                    // Sin acceso a su módulo principal (otra arquitectura u otros permisos): cuenta su nombre de proceso
+                    try
+                    {
+                        if (proceso.ProcessName.ToLower() == Path.GetFileNameWithoutExtension(_nombreImagenProceso))
+                        {
+                            enEjecucion = true;
+                            break;
+                        }
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
             }
 
