@@ -209,6 +209,14 @@ namespace ActualizadorTests
 		}
 
 		[Fact]
+		public void Reglas_UnaDireccionFtpsSeIntentaDescargar()
+		{
+			// Nada escucha en el puerto 1: falla la conexión, no el protocolo
+			Exception error = Assert.Throws<Exception>(() => GestorArchivos.CopiarArchivo("ftps://127.0.0.1:1/a.txt", Local("a.txt"), new NetworkCredential("usuario", "clave")));
+			Assert.StartsWith("Error en la petición web", error.Message);
+		}
+
+		[Fact]
 		public void Reglas_ElMD5SeComparaSinDistinguirMayusculas()
 		{
 			File.WriteAllText(Local("a.txt"), "version 1");

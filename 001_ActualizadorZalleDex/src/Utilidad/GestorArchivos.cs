@@ -24,7 +24,7 @@ namespace ActualizadorZalleDex.Utilidad
             listaProtocolos.Add("ftp://");
 
             listaProtocolosSeguros.Add("https://");
-            listaProtocolosSeguros.Add("ftp://");
+            listaProtocolosSeguros.Add("ftps://");
         }
 
         public static void CopiarArchivo(string uriOrigen, string rutaFicheroDestino, ICredentials credenciales)
@@ -43,7 +43,9 @@ namespace ActualizadorZalleDex.Utilidad
             {
                 try
                 {
-                    peticionWeb = WebRequest.Create(uriOrigen);
+                    // ftps es ftp con EnableSsl
+                    peticionWeb = WebRequest.Create(uriOrigen.StartsWith("ftps://") ? "ftp" + uriOrigen.Substring(4) : uriOrigen);
+                    if (peticionWeb is FtpWebRequest) ((FtpWebRequest)peticionWeb).EnableSsl = ProtocoloSeguro(uriOrigen);
 
                     peticionWeb.Credentials = credenciales;
                     
@@ -82,7 +84,8 @@ namespace ActualizadorZalleDex.Utilidad
                                     respuestaWeb = null;
                                 }
                                 
-                                peticionWeb = WebRequest.Create(uriOrigen);
+                                peticionWeb = WebRequest.Create(uriOrigen.StartsWith("ftps://") ? "ftp" + uriOrigen.Substring(4) : uriOrigen);
+                                if (peticionWeb is FtpWebRequest) ((FtpWebRequest)peticionWeb).EnableSsl = ProtocoloSeguro(uriOrigen);
                                 peticionWeb.Credentials = credenciales;
                             }
                         }
