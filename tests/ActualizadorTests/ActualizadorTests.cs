@@ -163,13 +163,16 @@ namespace ActualizadorTests
 		[Fact]
 		public void BorrarOtros_QuedanLosArchivosDefinidosYSeBorranLosDemas()
 		{
-			Directory.CreateDirectory(Local("bin"));
+			Directory.CreateDirectory(Local("bin/sub"));
 			File.WriteAllText(Local("basura.txt"), "x");
 			File.WriteAllText(Local("bin/basura.dll"), "x");
-			XmlServidor("zdxninguno", Descarga("lib1.dll", "version 1", "\\bin\\", Md5("version 1"))
+			File.WriteAllText(Local("bin/sub/basura.dll"), "x");
+			XmlServidor("zdxninguno", Descarga("lib1.dll", "version 1", "\\bin\\", Md5("version 1")) + Descarga("lib2.dll", "version 2", "\\bin", Md5("version 2"))
 				+ "<fichero destino=\"\\conf\\opciones.xml\"><root/></fichero>", " borrarOtros=\"Si\"");
-			Ciclo(() => !File.Exists(Local("basura.txt")) && !File.Exists(Local("bin/basura.dll")));
+			// bin/sub se recorre después de los archivos de bin
+			Ciclo(() => !File.Exists(Local("basura.txt")) && !File.Exists(Local("bin/basura.dll")) && !File.Exists(Local("bin/sub/basura.dll")));
 			Assert.Equal("version 1", Leer("bin/lib1.dll"));
+			Assert.Equal("version 2", Leer("bin/lib2.dll"));
 			Assert.Equal("<xml><root /></xml>", Leer("conf/opciones.xml"));
 		}
 
