@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace LibrariesTests
@@ -45,6 +46,19 @@ namespace LibrariesTests
 			try { new SystemLog.SystemLog().InsertLineLogWarning("a la consola"); }
 			finally { Console.SetOut(anterior); }
 			Assert.Contains("\ta la consola", salida.ToString());
+		}
+
+		[Fact]
+		public async Task EscrituraFallida_NoBloqueaLasSiguientesDeOtroHilo()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			SystemLog.SystemLog log = new SystemLog.SystemLog(Path.Combine(dir, "general.log"));
+			Assert.ThrowsAny<IOException>(() => log.InsertLineLog("sin carpeta"));
+			Directory.CreateDirectory(dir);
+			Task escritura = Task.Run(() => log.InsertLineLog("con carpeta"));
+			Assert.Same(escritura, await Task.WhenAny(escritura, Task.Delay(10000)));
+			Assert.EndsWith("\tcon carpeta", File.ReadAllText(Path.Combine(dir, "general.log")).TrimEnd());
+			Directory.Delete(dir, true);
 		}
 	}
 }

@@ -122,8 +122,8 @@ namespace SystemLog
 					sw.Close(); 
 				if (fic != null) 
 					fic.Close();
+				mutexLog.ReleaseMutex();
 			}
-			mutexLog.ReleaseMutex();
 		}
 
 		string FormatLineWithoutProcess(string texto) {
@@ -163,8 +163,8 @@ namespace SystemLog
 					sw.Close(); 
 				if (fic != null) 
 					fic.Close();
+				mutexLog.ReleaseMutex();
 			}
-			mutexLog.ReleaseMutex();
 		}
 
 		public	void InsertDateTimeError(string texto) {
@@ -188,8 +188,8 @@ namespace SystemLog
 					sw.Close(); 
 				if (fic != null) 
 					fic.Close();
+				mutexLogError.ReleaseMutex();
 			}
-			mutexLogError.ReleaseMutex();
 		}
 
 		public	void InsertLineLog(string texto) {
@@ -213,8 +213,8 @@ namespace SystemLog
 					sw.Close(); 
 				if (fic != null) 
 					fic.Close();
+				mutexLog.ReleaseMutex();
 			}			
-			mutexLog.ReleaseMutex();
 		}
 
 		public	void InsertLineLogError(string texto) {
@@ -245,8 +245,8 @@ namespace SystemLog
 					sw.Close(); 
 				if (fic != null) 
 					fic.Close();
+				mutexLogError.ReleaseMutex();
 			}			
-			mutexLogError.ReleaseMutex();
 		}
 
 		public	void InsertLineLogErrorCritical(string texto) {
@@ -273,8 +273,8 @@ namespace SystemLog
 					sw.Close(); 
 				if (fic != null) 
 					fic.Close();
+				mutexLogCritical.ReleaseMutex();
 			}
-			mutexLogCritical.ReleaseMutex();
 		}
 
 		/// <summary>
@@ -311,8 +311,8 @@ namespace SystemLog
 					sw.Close(); 
 				if (fic != null) 
 					fic.Close();
+				mutexLogWarnings.ReleaseMutex();
 			}			
-			mutexLogWarnings.ReleaseMutex();
 		}
 	}    
 }
