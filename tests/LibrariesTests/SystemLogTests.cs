@@ -60,5 +60,17 @@ namespace LibrariesTests
 			Assert.EndsWith("\tcon carpeta", File.ReadAllText(Path.Combine(dir, "general.log")).TrimEnd());
 			Directory.Delete(dir, true);
 		}
+
+		[Fact]
+		public async Task UnSoloFichero_LineasCriticasYGeneralesALaVez_SeEscribenTodas()
+		{
+			string fichero = Path.GetTempFileName();
+			SystemLog.SystemLog log = new SystemLog.SystemLog(fichero);
+			Task criticas = Task.Run(() => { for (int i = 0; i < 100; i++) log.InsertLineLogErrorCritical("critico " + i); });
+			for (int i = 0; i < 100; i++) log.InsertLineLog("general " + i);
+			await criticas;
+			Assert.Equal(200, File.ReadAllLines(fichero).Length);
+			File.Delete(fichero);
+		}
 	}
 }

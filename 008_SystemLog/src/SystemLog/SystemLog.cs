@@ -22,8 +22,8 @@ namespace SystemLog
 		private DateTime lastAlert;
 
 		/// <summary>
-		/// Unnamed mutexes, so they only order writes among threads sharing this instance, not
-		/// other instances or processes.
+		/// Unnamed mutexes, one per file name, so they only order writes among threads sharing this
+		/// instance, not other instances or processes.
 		/// </summary>
 		Mutex mutexLog;
 		Mutex mutexLogError;
@@ -85,10 +85,12 @@ namespace SystemLog
 		void Configure(string filenameLog, string filenameLogError, string filenameLogWarnings, string filenameLogCritical) {
 			try {
 				//inicializar colas
+				// Kinds that write to the same file share its mutex, so they never open it at once.
 				mutexLog = new Mutex();
-				mutexLogError = new Mutex();
-				mutexLogWarnings = new Mutex();
-				mutexLogCritical = new Mutex();
+				mutexLogError = filenameLogError == filenameLog ? mutexLog : new Mutex();
+				mutexLogWarnings = filenameLogWarnings == filenameLog ? mutexLog : filenameLogWarnings == filenameLogError ? mutexLogError : new Mutex();
+				mutexLogCritical = filenameLogCritical == filenameLog ? mutexLog : filenameLogCritical == filenameLogError ? mutexLogError :
+					filenameLogCritical == filenameLogWarnings ? mutexLogWarnings : new Mutex();
 
 				//inicializar system Log
 				this.filenameLog = filenameLog;
@@ -263,7 +265,7 @@ namespace SystemLog
 					sw.WriteLine(FormatLineWithoutProcess(texto));										
 				}				
 				// Runs after the line is written and while the critical mutex is held, so other
-				// critical writers wait for the email send.
+				// writers of the critical file wait for the email send.
 				AlertToAdmins(texto);//Enviamos el email solo a admins
 			} catch(Exception e) {
 				Console.WriteLine("SystemLog. ERROR: "+e.Message);
