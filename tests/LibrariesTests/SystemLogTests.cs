@@ -72,5 +72,19 @@ namespace LibrariesTests
 			Assert.Equal(200, File.ReadAllLines(fichero).Length);
 			File.Delete(fichero);
 		}
+
+		[Fact]
+		public void AlertaFallida_LaSiguienteLineaCriticaVuelveAAvisar()
+		{
+			string fichero = Path.GetTempFileName();
+			SystemLog.SystemLog log = new SystemLog.SystemLog(fichero);
+			log.InsertLineLogErrorCritical("sin receptor");
+			using (ReceptorSmtp receptor = new ReceptorSmtp())
+			{
+				log.InsertLineLogErrorCritical("con receptor");
+				Assert.Equal(1, receptor.Contar("[ALERTA] Host:"));
+			}
+			File.Delete(fichero);
+		}
 	}
 }

@@ -73,7 +73,8 @@ namespace SystemLog
 			if (alertCritical == false) {
 				//enviar el log por email a todos los admin
 				AlertToEmail alertToEmail = new AlertToEmail();
-				alertToEmail.Send(texto);
+				// A failed send starts no window, so the next critical message tries again.
+				if (!alertToEmail.Send(texto)) return;
 
 				//una vez enviado el mensaje, poner la alerta a true
 				alertCritical = true;

@@ -12,11 +12,11 @@ namespace SystemLog_2.Email {
 		/// <summary>
 		/// Every alert goes to this one fixed address.
 		/// </summary>
-		public	void Send(string texto) {
-			SendEmail("todos@empresa.example",texto);
+		public	bool Send(string texto) {
+			return SendEmail("todos@empresa.example",texto);
 		}
 
-		public void SendEmail(string empleado, string texto) {
+		public bool SendEmail(string empleado, string texto) {
 			string hostName = Dns.GetHostName();
 
 			SMTPMail.SMTPMail	message = new SMTPMail.SMTPMail();
@@ -28,9 +28,10 @@ namespace SystemLog_2.Email {
 			message.Subject = "[ALERTA] Host: "+hostName+". Proceso: "+Process.GetCurrentProcess().ProcessName;			
 			message.SendMail();
 			// SendMail reports failure through ErrorMessage rather than an exception; here it is
-			// only printed.
+			// printed and handed back as false.
 			if (message.ErrorMessage!="")
 				Console.WriteLine("Error al mandar el email: "+message.ErrorMessage);
+			return message.ErrorMessage=="";
 		}
 	}
 }
