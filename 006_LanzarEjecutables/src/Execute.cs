@@ -25,6 +25,9 @@ namespace LanzarEjecutables
 			v_procEx.ErrorDataReceived		+=new DataReceivedEventHandler(ErrorDataReceived);
 			v_procEx.Exited					+=new EventHandler(Exited);
 			v_procEx.Start();
+			// Nothing is ever written to the child, so its input is closed: a program that reads it
+			// finds its end instead of waiting forever.
+			v_procEx.StandardInput.Close();
 			// Asynchronous reads must begin after Start, and both pipes are drained so the child
 			// cannot block on a full output or error buffer.
 			v_procEx.BeginOutputReadLine();

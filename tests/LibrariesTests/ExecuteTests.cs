@@ -1,4 +1,5 @@
 using System.IO;
+using System.Threading.Tasks;
 using LanzarEjecutables;
 using Xunit;
 
@@ -15,6 +16,16 @@ namespace LibrariesTests
 			new Execute().ExecComando("sh", "-c \"sleep 1; touch " + marca + ".2\"", true);
 			Assert.True(File.Exists(marca + ".2"));
 			File.Delete(marca + ".2");
+		}
+
+		[Fact]
+		public async Task ExecComando_ElProgramaQueLeeLaEntradaLaEncuentraCerrada()
+		{
+			string marca = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			Task ejecucion = Task.Run(() => new Execute().ExecComando("sh", "-c \"read linea; touch " + marca + "\"", true));
+			Assert.Same(ejecucion, await Task.WhenAny(ejecucion, Task.Delay(10000)));
+			Assert.True(File.Exists(marca));
+			File.Delete(marca);
 		}
 	}
 }
