@@ -40,6 +40,8 @@ namespace LanzarEjecutables
 				// end of stream.
 				v_procEx.WaitForExit();
 			}
+			// Releases the handles; a program not waited for keeps running.
+			v_procEx.Dispose();
 		}
 
 		protected void Exited(object sender, System.EventArgs e)

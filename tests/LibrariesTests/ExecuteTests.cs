@@ -27,5 +27,15 @@ namespace LibrariesTests
 			Assert.True(File.Exists(marca));
 			File.Delete(marca);
 		}
+
+		[Fact]
+		public void ExecComando_NoDejaAbiertasLasTuberiasDelPrograma()
+		{
+			int antes = Directory.GetFiles("/proc/self/fd").Length;
+			for (int i = 0; i < 200; i++)
+				new Execute().ExecComando("true", "", true);
+			// Other test classes run meanwhile and may hold a few descriptors of their own.
+			Assert.InRange(Directory.GetFiles("/proc/self/fd").Length - antes, -10, 10);
+		}
 	}
 }
