@@ -1,7 +1,10 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
 using ConversorMultimediaFfmpeg.Audio;
+using ConversorMultimediaFfmpeg.Imagen;
 using ConversorMultimediaFfmpeg.Video;
 using Xunit;
 using static Comun.Procesos;
@@ -73,6 +76,24 @@ namespace ConversorTests
 
 			Assert.Equal(0, ConversorAudio.ConvertirAudio(dir + "/in.wav", dir + "/out.amr", opciones));
 			Assert.Equal("amr_nb,8000,1", Flujo(dir + "/out.amr"));
+			Directory.Delete(dir, true);
+		}
+
+		[Fact]
+		public void Imagen_TamanyoPersonalizado_SaleConEseTamanyo()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			Directory.CreateDirectory(dir);
+			using (Bitmap origen = new Bitmap(64, 48))
+				origen.Save(dir + "/in.png", ImageFormat.Png);
+			OpcionesConversionImagen opciones = new OpcionesConversionImagen();
+			opciones.tamanyo = ETamanyoImagen.Personalizado;
+			opciones.ancho = 32;
+			opciones.alto = 24;
+
+			ConversorImagen.ConvertirImagen(dir + "/in.png", dir + "/out.jpg", opciones);
+			using (Image salida = Image.FromFile(dir + "/out.jpg"))
+				Assert.Equal(new Size(32, 24), salida.Size);
 			Directory.Delete(dir, true);
 		}
 	}

@@ -100,10 +100,11 @@ namespace ConversorMultimediaFfmpeg.Imagen
 
                     // The requested DPI is clamped to the new bitmap's horizontal and then
                     // vertical resolution, e.g. asking for 300 on a 96 DPI bitmap gives 96, while
-                    // 72 stays 72.
-                    opciones.valorResolucion = opciones.valorResolucion <= Convert.ToInt32(imagenFinal.HorizontalResolution) ? 
+                    // 72 stays 72. A bitmap that reports no resolution (0 under libgdiplus) caps
+                    // nothing, as SetResolution refuses 0.
+                    opciones.valorResolucion = opciones.valorResolucion <= Convert.ToInt32(imagenFinal.HorizontalResolution) || imagenFinal.HorizontalResolution == 0 ? 
                         opciones.valorResolucion : Convert.ToInt32(imagenFinal.HorizontalResolution);
-                    opciones.valorResolucion = opciones.valorResolucion <= Convert.ToInt32(imagenFinal.VerticalResolution) ? 
+                    opciones.valorResolucion = opciones.valorResolucion <= Convert.ToInt32(imagenFinal.VerticalResolution) || imagenFinal.VerticalResolution == 0 ? 
                         opciones.valorResolucion : Convert.ToInt32(imagenFinal.VerticalResolution);
 
                     imagenFinal.SetResolution(opciones.valorResolucion, opciones.valorResolucion);
