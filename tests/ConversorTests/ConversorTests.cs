@@ -80,7 +80,7 @@ namespace ConversorTests
 		}
 
 		[Fact]
-		public void Imagen_TamanyoPersonalizado_SaleConEseTamanyo()
+		public void Imagen_Redibujada_TomaElTamanyoPersonalizadoOElDeOrigen()
 		{
 			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 			Directory.CreateDirectory(dir);
@@ -90,10 +90,15 @@ namespace ConversorTests
 			opciones.tamanyo = ETamanyoImagen.Personalizado;
 			opciones.ancho = 32;
 			opciones.alto = 24;
+			ConversorImagen.ConvertirImagen(dir + "/in.png", dir + "/personalizado.jpg", opciones);
+			opciones = new OpcionesConversionImagen();
+			opciones.resolucion = EResolucionImagen.Personalizado;
+			ConversorImagen.ConvertirImagen(dir + "/in.png", dir + "/original.jpg", opciones);
 
-			ConversorImagen.ConvertirImagen(dir + "/in.png", dir + "/out.jpg", opciones);
-			using (Image salida = Image.FromFile(dir + "/out.jpg"))
+			using (Image salida = Image.FromFile(dir + "/personalizado.jpg"))
 				Assert.Equal(new Size(32, 24), salida.Size);
+			using (Image salida = Image.FromFile(dir + "/original.jpg"))
+				Assert.Equal(new Size(64, 48), salida.Size);
 			Directory.Delete(dir, true);
 		}
 	}

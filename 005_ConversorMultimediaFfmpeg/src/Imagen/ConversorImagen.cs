@@ -27,8 +27,8 @@ namespace ConversorMultimediaFfmpeg.Imagen
     }
 
     /// <summary>
-    /// Options for ConvertirImagen. ancho and alto are used as the output size whenever size or
-    /// resolution is Personalizado, even if tamanyo is Original, so they must be positive then.
+    /// Options for ConvertirImagen. ancho and alto are the output size when tamanyo is
+    /// Personalizado, so they must be positive then; with Original the source's size is kept.
     /// </summary>
     public class OpcionesConversionImagen
     {
@@ -94,9 +94,11 @@ namespace ConversorMultimediaFfmpeg.Imagen
                     // The same file is opened twice; imagenPreview is drawn from, and
                     // imagenOriginal only supplies the source rectangle.
                     imagenPreview = Image.FromFile(rutaFicheroOrigen);
-                    // Throws ArgumentException if ancho or alto is zero or negative, which is
-                    // their default value.
-                    imagenFinal = new Bitmap(opciones.ancho, opciones.alto, PixelFormat.Format24bppRgb);
+                    // With tamanyo Original the source's size is kept; a Personalizado size throws
+                    // ArgumentException if ancho or alto is zero or negative, their default value.
+                    int ancho = opciones.tamanyo == ETamanyoImagen.Original ? imagenOriginal.Width : opciones.ancho;
+                    int alto = opciones.tamanyo == ETamanyoImagen.Original ? imagenOriginal.Height : opciones.alto;
+                    imagenFinal = new Bitmap(ancho, alto, PixelFormat.Format24bppRgb);
 
                     // The requested DPI is clamped to the new bitmap's horizontal and then
                     // vertical resolution, e.g. asking for 300 on a 96 DPI bitmap gives 96, while
@@ -115,7 +117,7 @@ namespace ConversorMultimediaFfmpeg.Imagen
 
                     // The whole source is stretched into ancho by alto with no aspect-ratio
                     // correction, so mismatched proportions distort the image.
-                    unGraphics.DrawImage(imagenPreview, new System.Drawing.Rectangle(0, 0, opciones.ancho, opciones.alto),
+                    unGraphics.DrawImage(imagenPreview, new System.Drawing.Rectangle(0, 0, ancho, alto),
                         new System.Drawing.Rectangle(0, 0, imagenOriginal.Width, imagenOriginal.Height), GraphicsUnit.Pixel);
 
                     // The destination folder is created first because Save fails when the folder
