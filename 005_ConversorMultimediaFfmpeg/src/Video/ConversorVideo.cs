@@ -198,10 +198,12 @@ namespace ConversorMultimediaFfmpeg.Video
             // UseShellExecute must be false for CreateNoWindow to hide the console window.
             unProcessStartInfo.UseShellExecute = false;
             unProcessStartInfo.CreateNoWindow = true;
-            unProcess = Process.Start(unProcessStartInfo);
-            // Without a timeout, a stalled FFmpeg process blocks the caller indefinitely.
-            unProcess.WaitForExit();
-            codigoRetorno = unProcess.ExitCode;
+            using (unProcess = Process.Start(unProcessStartInfo))
+            {
+                // Without a timeout, a stalled FFmpeg process blocks the caller indefinitely.
+                unProcess.WaitForExit();
+                codigoRetorno = unProcess.ExitCode;
+            }
 
             return (codigoRetorno);
         }
