@@ -115,10 +115,12 @@ namespace ConversorMultimediaFfmpeg.Audio
             unProcessStartInfo.Arguments = strArgumentosFfmpeg;
             unProcessStartInfo.UseShellExecute = false;
             unProcessStartInfo.CreateNoWindow = true;
-            unProcess = Process.Start(unProcessStartInfo);
-            // Blocks with no timeout, and the exit code is the only signal of success.
-            unProcess.WaitForExit();
-            codigoRetorno = unProcess.ExitCode;
+            using (unProcess = Process.Start(unProcessStartInfo))
+            {
+                // Blocks with no timeout, and the exit code is the only signal of success.
+                unProcess.WaitForExit();
+                codigoRetorno = unProcess.ExitCode;
+            }
 
             return (codigoRetorno);
         }
