@@ -142,6 +142,27 @@ namespace RalmeTecTests
             Assert.Equal("envio", seleccionar.NombreFicheroAlEnviar);
         }
 
+        [Fact]
+        public void Importar_UnFicheroQueNoSeConvierteNoDejaElRecurso()
+        {
+            foreach (Form importar in new Form[] { new FrmImportarAudio(), new FrmImportarImagen(), new FrmImportarVideo() })
+            {
+                string fichero = Path.Combine(temporal, "roto." + importar.GetType().Name);
+                File.WriteAllText(fichero, "no es un medio");
+                importar.Show();
+                Campo<TextBox>(importar, "txtBoxRutaFichero").Text = fichero;
+                Campo<TextBox>(importar, "txtBoxDescripcion").Text = "Fallido en GaleriaTests";
+                Campo<TextBox>(importar, "txtBoxNombreAlEnviar").Text = "envio";
+                Invocar(importar, "btnAceptar_Click");
+                int? quedado = AccesoDatos.EscalarEntero("SELECT MAX(idRecurso) FROM RECURSO WHERE descripcion = ?", "Fallido en GaleriaTests");
+                if (quedado.HasValue)
+                    importados.Add(quedado.Value);
+
+                Assert.NotEqual(DialogResult.OK, importar.DialogResult);
+                Assert.Null(quedado);
+            }
+        }
+
         /// <summary>Fills an importer as the user does and presses Aceptar; returns the stored path of the new resource.</summary>
         private string Importar(Form importar, string fichero)
         {

@@ -118,6 +118,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
             int totalOperaciones = 1, numOperacion = 0;
             Formularios.Utilidad.FrmBarraProgreso frmProgress = null;
             string rutaSinExtensionSalida = "";
+            string rutaSinExtension = "";
             int nFilas = 0;
             RECURSOTableAdapter daRecurso = null;
             ASIGNA_FORMATO_AUDIOTableAdapter daFormatos = null;
@@ -165,7 +166,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                 
 
                 DateTime fechaHoraSubido = System.DateTime.Now;
-                string rutaSinExtension = Constantes.kRutasFicheros.kDirectorioAudios + "\\" + Path.GetFileNameWithoutExtension(ruta);
+                rutaSinExtension = Constantes.kRutasFicheros.kDirectorioAudios + "\\" + Path.GetFileNameWithoutExtension(ruta);
                 rutaSinExtension = Utilidades.GenerarNombreFichero(rutaSinExtension);
                 nFilas = daRecurso.Insert(txtBoxDescripcion.Text, rutaSinExtension, txtBoxNombreAlEnviar.Text, fechaHoraSubido);
                 if (nFilas != 1)
@@ -190,7 +191,10 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                     frmProgress.EtiquetaEstado = string.Format("Convirtiendo {0} a {1}",
                                                 Path.GetFileName(ruta), elemento.extension);
                     frmProgress.Refresh();
-                    ConversorAudio.ConvertirAudio(ruta, rutaSinExtensionSalida, elemento.opcionesAudio);
+                    if (ConversorAudio.ConvertirAudio(ruta, rutaSinExtensionSalida, elemento.opcionesAudio) != 0)
+                    {
+                        throw new Exception("No se pudo convertir el audio a " + elemento.extension);
+                    }
                     nFilas = daFormatos.Insert(idRecurso.Value, elemento.extension);
                     numOperacion++;
                     frmProgress.NumeroOperacionActual = numOperacion;
@@ -206,6 +210,14 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
             }
             catch (Exception ex)
             {
+                // A failed import leaves nothing behind: its files and rows go, as the central
+                // sync deletes a resource.
+                if (idRecurso > 0)
+                {
+                    foreach (string fichero in Directory.GetFiles(Path.GetDirectoryName(rutaSinExtension), Path.GetFileName(rutaSinExtension) + ".*"))
+                        File.Delete(fichero);
+                    new Datasets.DsActualizacionDesdeCentralTableAdapters.QueriesTableAdapter().BorrarRecurso(idRecurso.Value);
+                }
                 MessageBox.Show(ex.Message,
                 "Error al intentar importar un archivo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }

@@ -198,6 +198,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
             int totalOperacionesRealizadas  = 0;
             FrmBarraProgreso formProgreso   = null;
             string nombreFicheroDestino     = "";
+            string nombreFicheroSinExtension = "";
             int numeroFilasAfectadas        = 0; 
             RalmeTec.Datasets.DsImportarImagenTableAdapters.RECURSOTableAdapter 
                 adaptadorRecurso            = null;
@@ -269,7 +270,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                 DateTime fechaActual = DateTime.Now;
 
                 //Ahora tenemos que crear un nombre de fichero para el recurso (relativo al formato de salida)
-                string nombreFicheroSinExtension = RalmeTec.Constantes.kRutasFicheros.kDirectorioImagenes + "\\" + 
+                nombreFicheroSinExtension = RalmeTec.Constantes.kRutasFicheros.kDirectorioImagenes + "\\" + 
                     Path.GetFileNameWithoutExtension(nombreFicheroOrigen);
                 // The stored name has no extension. Each checked format appends its own, so a base
                 // of "...\\foto" becomes "...\\foto.png" and "...\\foto.gif". The same base goes
@@ -347,6 +348,14 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
             }
             catch (Exception excepcion)
             {
+                // A failed import leaves nothing behind: its files and rows go, as the central
+                // sync deletes a resource.
+                if (idRecursoAInsertar > 0)
+                {
+                    foreach (string fichero in Directory.GetFiles(Path.GetDirectoryName(nombreFicheroSinExtension), Path.GetFileName(nombreFicheroSinExtension) + ".*"))
+                        File.Delete(fichero);
+                    new RalmeTec.Datasets.DsActualizacionDesdeCentralTableAdapters.QueriesTableAdapter().BorrarRecurso(idRecursoAInsertar.Value);
+                }
                 MessageBox.Show(excepcion.Message, "Error al intentar importar un archivo",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);        
             }

@@ -255,6 +255,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
             RalmeTec.Datasets.DsImportarJavaTableAdapters.APLICACION_JAVATableAdapter taAplicJava = null;
             RalmeTec.Datasets.DsImportarJavaTableAdapters.QueriesTableAdapter taQueries = null;
             int? idRecurso = -1;
+            bool ficheroCopiado = false;
             
             try
             {
@@ -279,6 +280,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
 
                 //Copiamos el fichero en su sitio
                 System.IO.File.Copy(auxRutaFichero, rutaRecursoEnBD);
+                ficheroCopiado = true;
 
                 //Hacemos el INSERT en la base de datos
                 DateTime fechaYHoraInsert = System.DateTime.Now;
@@ -310,6 +312,12 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
             }
             catch (Exception ex)
             {
+                // A failed import leaves nothing behind: the copied file and the rows go, as the
+                // central sync deletes a Java resource.
+                if (ficheroCopiado)
+                    System.IO.File.Delete(rutaRecursoEnBD);
+                if (idRecurso > 0)
+                    new Datasets.DsActualizacionDesdeCentralTableAdapters.QueriesTableAdapter().BorrarRecurso(idRecurso.Value);
                 System.Windows.Forms.MessageBox.Show(ex.Message, "Error al intentar crear el archivo de texto", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

@@ -100,6 +100,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
             int totalOperaciones = 1, numOperacion = 0;
             Formularios.Utilidad.FrmBarraProgreso frmProgress = null;
             string rutaSinExtensionSalida = "";
+            string rutaSinExtension = "";
             int nFilas = 0;
             RECURSOTableAdapter daRecurso = null;
             ASIGNA_FORMATO_VIDEOTableAdapter daFormatos = null;
@@ -147,7 +148,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                 
 
                 DateTime fechaHoraSubido = System.DateTime.Now;
-                string rutaSinExtension = Constantes.kRutasFicheros.kDirectorioVideos + "\\" + Path.GetFileNameWithoutExtension(ruta);
+                rutaSinExtension = Constantes.kRutasFicheros.kDirectorioVideos + "\\" + Path.GetFileNameWithoutExtension(ruta);
                 rutaSinExtension = Utilidades.GenerarNombreFichero(rutaSinExtension);
                 nFilas = daRecurso.Insert(txtBoxDescripcion.Text, rutaSinExtension, txtBoxNombreAlEnviar.Text, fechaHoraSubido);
                 if (nFilas != 1)
@@ -191,6 +192,14 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
             }
             catch (Exception ex)
             {
+                // A failed import leaves nothing behind: its files and rows go, as the central
+                // sync deletes a resource.
+                if (idRecurso > 0)
+                {
+                    foreach (string fichero in Directory.GetFiles(Path.GetDirectoryName(rutaSinExtension), Path.GetFileName(rutaSinExtension) + ".*"))
+                        File.Delete(fichero);
+                    new Datasets.DsActualizacionDesdeCentralTableAdapters.QueriesTableAdapter().BorrarRecurso(idRecurso.Value);
+                }
                 MessageBox.Show(ex.Message,
                 "Error al intentar importar un archivo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
