@@ -140,6 +140,14 @@ namespace RalmeTecTests
             Assert.Equal(idAudioSembrado, seleccionar.IdRecurso);
             Assert.Equal("Recurso " + idAudioSembrado, seleccionar.DescripcionFichero);
             Assert.Equal("envio", seleccionar.NombreFicheroAlEnviar);
+
+            // Opened with no type set, it lists every resource, and Aceptar hands back the one picked.
+            FrmSeleccionarObjetoGaleria todos = new FrmSeleccionarObjetoGaleria();
+            todos.Show();
+            Elemento(todos, idVideoSembrado).Selected = true;
+            Invocar(todos, "btnAceptar_Click");
+            Assert.Equal(DialogResult.OK, todos.DialogResult);
+            Assert.Equal(idVideoSembrado, todos.IdRecurso);
         }
 
         [Fact]

@@ -22,13 +22,13 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
         public FrmSeleccionarObjetoGaleria()
         {
             InitializeComponent();
+            dtTodosRecursos = null;
             // Setting the property, not the field, loads the list at once with every resource
             // type, even before the form is shown.
             TipoObjetoMuestra = EObjetoMuestraGaleria.Todos;
             // The type combo is hidden by default. Callers that want the user to switch types must
             // set this property to true.
             MostrarComboTipoObjeto = false;
-            dtTodosRecursos = null;
         }
 
         #region ----------------------PROPIEDADES ------------------------------------------
@@ -266,10 +266,12 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
             // The file is handed to the system's default program for its type, so what opens
             // depends on the local file associations. Mono does not open a document itself, so
             // xdg-open is given its path with this machine's separators.
-            Process ejecutableAsociado = new Process();
-            ejecutableAsociado.StartInfo.FileName = "xdg-open";
-            ejecutableAsociado.StartInfo.Arguments = "\"" + rutaArchivo.Replace('\\', '/') + "\"";
-            ejecutableAsociado.Start();
+            using (Process ejecutableAsociado = new Process())
+            {
+                ejecutableAsociado.StartInfo.FileName = "xdg-open";
+                ejecutableAsociado.StartInfo.Arguments = "\"" + rutaArchivo.Replace('\\', '/') + "\"";
+                ejecutableAsociado.Start();
+            }
         }
 
         #region ---------------------- EVENTOS ------------------------------------------
