@@ -125,6 +125,54 @@ namespace RalmeTecTests
         }
 
         [Fact]
+        public void Paso2_SinFilaDeCampanyaAvisaDelError()
+        {
+            VariablesGlobales.dtCampanyaAsistente = new DsAsistenteCampanya.CAMPANYADataTable();
+            string aviso = null;
+            using (Timer lector = new Timer { Interval = 100 })
+            {
+                lector.Tick += delegate
+                {
+                    foreach (Form caja in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        aviso = caja.Text;
+                        caja.Close();
+                    }
+                };
+                lector.Start();
+                new FrmAsistente2(null);
+            }
+            Assert.Equal("Error al inicializar las prioridades de los recursos", aviso);
+        }
+
+        [Fact]
+        public void Paso2_SeleccionarAsignaElElegidoYLiberaLaGaleria()
+        {
+            VariablesGlobales.dtCampanyaAsistente = new DsAsistenteCampanya.CAMPANYADataTable();
+            VariablesGlobales.dtCampanyaAsistente.Rows.Add(VariablesGlobales.dtCampanyaAsistente.NewRow());
+            FrmAsistente2 paso2 = new FrmAsistente2(null);
+            paso2.Show();
+            FrmSeleccionarObjetoGaleria galeria = null;
+            using (Timer elegir = new Timer { Interval = 100 })
+            {
+                elegir.Tick += delegate
+                {
+                    galeria = Application.OpenForms.OfType<FrmSeleccionarObjetoGaleria>().FirstOrDefault();
+                    if (galeria == null)
+                        return;
+                    elegir.Stop();
+                    Campo<ListView>(galeria, "listViewLista").Items.Cast<ListViewItem>().Single(e => (int)e.Tag == idAudio).Selected = true;
+                    Pulsar(galeria, "btnAceptar");
+                };
+                elegir.Start();
+                Pulsar(paso2, "btnSeleccionarAudio");
+            }
+
+            Assert.Equal("Sintonía", Campo<TextBox>(paso2, "txtBoxAudio").Text);
+            Assert.True(galeria.IsDisposed);
+        }
+
+        [Fact]
         public void Pasos_RechazanLoQueNoPermiteUnaCampanya()
         {
             FrmAsistente1 paso1 = new FrmAsistente1(null);

@@ -181,9 +181,9 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                 }	
                 #endregion
              }
-            catch 
+            catch (Exception ex)
             {
-                ;
+                Errores.MostrarMensajeError(ex, "Error al inicializar las prioridades de los recursos");
             }
             finally
             {
@@ -640,6 +640,13 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
             {
                 Errores.MostrarMensajeError(ex, "Error al mostrar cuadro de diálogo de seleccionar");
             }
+            finally
+            {
+                if (unFrmSeleccionarObjetoGaleria != null)
+                {
+                    unFrmSeleccionarObjetoGaleria.Dispose();
+                }
+            }
       	}
 
 		/// <include file='Documentacion/DocFormularios.xml' path='Documentacion/AsistenteCampanyas/btnSeleccionarAudio_Click/*'/>
@@ -671,6 +678,13 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
             {
                 Errores.MostrarMensajeError(ex, "Error al mostrar cuadro de diálogo de seleccionar");
             }
+            finally
+            {
+                if (unFrmSeleccionarObjetoGaleria != null)
+                {
+                    unFrmSeleccionarObjetoGaleria.Dispose();
+                }
+            }
         }
 
 		/// <include file='Documentacion/DocFormularios.xml' path='Documentacion/AsistenteCampanyas/btnSeleccionarImagen_Click/*'/>
@@ -700,6 +714,13 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
            catch (Exception ex)
            {
                Errores.MostrarMensajeError(ex, "Error al mostrar cuadro de diálogo de seleccionar");
+           }
+           finally
+           {
+               if (unFrmSeleccionarObjetoGaleria != null)
+               {
+                   unFrmSeleccionarObjetoGaleria.Dispose();
+               }
            }
         }
 
@@ -731,6 +752,13 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
             {
                 Errores.MostrarMensajeError(ex, "Error al mostrar cuadro de diálogo de seleccionar");
             }
+            finally
+            {
+                if (unFrmSeleccionarObjetoGaleria != null)
+                {
+                    unFrmSeleccionarObjetoGaleria.Dispose();
+                }
+            }
         }
         
 		/// <include file='Documentacion/DocFormularios.xml' path='Documentacion/AsistenteCampanyas/btnSeleccionarJava_Click/*'/>
@@ -760,6 +788,13 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
             catch (Exception ex)
             {
                 Errores.MostrarMensajeError(ex, "Error al mostrar cuadro de diálogo de seleccionar");
+            }
+            finally
+            {
+                if (unFrmSeleccionarObjetoGaleria != null)
+                {
+                    unFrmSeleccionarObjetoGaleria.Dispose();
+                }
             }
      	}
 
