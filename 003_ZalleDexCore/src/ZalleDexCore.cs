@@ -17,7 +17,7 @@ namespace ZalleDexCore{
 		/// other failure throws a plain Exception, so callers can tell them apart.
 		/// </summary>
 		public static InTheHand.Net.Sockets.BluetoothClient ConectarConDispositivoBluetooth(BluetoothDeviceInfo devInfo, Guid servicio, int msTimeOut){
-			BluetoothClient client = new BluetoothClient();
+			BluetoothClient client = null;
 			BluetoothEndPoint endPoint = new BluetoothEndPoint(devInfo.DeviceAddress, servicio);
 
 			Thread threadConexion = null;
@@ -111,15 +111,16 @@ namespace ZalleDexCore{
 		/// </summary>
 		public static BluetoothDeviceInfo[] DescubrirDispositivosBluetooth(){
 			BluetoothDeviceInfo [] listaDispositivosBluetooth = null;
-			BluetoothClient client = new BluetoothClient();
+			using(BluetoothClient client = new BluetoothClient()){
 
-			//Comprobamos que existe un adaptador bluetooth
-			if(BluetoothRadio.PrimaryRadio == null){
-				throw new Exception("No existe dispositivo Bluetooth para mandar mensajes");
+				//Comprobamos que existe un adaptador bluetooth
+				if(BluetoothRadio.PrimaryRadio == null){
+					throw new Exception("No existe dispositivo Bluetooth para mandar mensajes");
+				}
+
+				//Buscamos los dispositivos bluetooth
+				listaDispositivosBluetooth = client.DiscoverDevices ();
 			}
-
-			//Buscamos los dispositivos bluetooth
-			listaDispositivosBluetooth = client.DiscoverDevices ();
 
 			return listaDispositivosBluetooth;
 
