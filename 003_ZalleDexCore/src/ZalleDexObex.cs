@@ -24,6 +24,7 @@ namespace ZalleDexCore
 				sesObex.Connect(cabecerasObex);
 				// The file length is passed so the receiver learns the object size.
 				sesObex.PutFrom(streamFichero, nombreFichero, null, streamFichero.Length);
+				sesObex.Disconnect();
 			}
             catch (Exception e)
             {
@@ -35,11 +36,11 @@ namespace ZalleDexCore
 				{
 					streamFichero.Close();
 				}
-				// The session is disconnected and disposed here, but the Bluetooth connection
-				// stays open; the caller closes it.
+				// The session is disconnected after a send that went through and always disposed
+				// here, so a failed Disconnect cannot hide the first failure. The Bluetooth
+				// connection stays open; the caller closes it.
 				if (sesObex != null)
 				{
-					sesObex.Disconnect();
 					sesObex.Dispose();
 				}
 			}
