@@ -80,6 +80,7 @@ namespace ZalleDexCore
         private Queue<BluetoothDeviceInfo> colaDispositivosPendientesEnvio;
         private BluetoothDeviceInfo[] listaDispositivosDetectados;
         private AutoResetEvent autoReset;
+        private Exception errorHiloEnvio;
         private ClasesCompartidas.ObjetoBool avisoFinDispositivosMandado;
 		private int msTiempoMinimoEntreBusquedasDispositivos;
 		private int msTiempoEsperaHiloQueEnviaComprobMasDispositivos;
@@ -268,6 +269,7 @@ namespace ZalleDexCore
             {
                 taQueriesControlEnvio = new ZalleDexBD.DataSets.DsControlEnvioABluetoothTableAdapters.QueriesTableAdapter();
                 abortadoForzado = false;
+                errorHiloEnvio = null;
 
                 // Cambiamos el nombre del Bluetooth que aparece en las conexiones (mientras la aplicación esté abierta).
                 CambiarNombreBluetooth(remitente);
@@ -337,6 +339,8 @@ namespace ZalleDexCore
                     // hayan acabado todos).
 
                     autoReset.WaitOne();
+                    // A worker that died on a failure ends the campaign with that failure.
+                    if (errorHiloEnvio != null) throw errorHiloEnvio;
                     // Kept true during the wait and scan so no idle worker signals again while a
                     // scan is already under way.
                     lock (avisoFinDispositivosMandado)
@@ -629,8 +633,13 @@ namespace ZalleDexCore
             catch (ThreadAbortException)
             {
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                // A failure outside the per-device handlers (such as the database failing while a
+                // handler records the outcome) ends this worker, so the main thread is woken to end
+                // the campaign with it instead of waiting for workers that are gone.
+                errorHiloEnvio = e;
+                autoReset.Set();
             }
         }
         private ObjetoEnviable SeleccionarArchivo(BluetoothDeviceInfo dispositivo, List<ObjetoEnviable> listaFicheros, ZalleDexBD.DataSets.DsEnvioABluetoothTableAdapters.QueriesTableAdapter taQueriesEnvio)

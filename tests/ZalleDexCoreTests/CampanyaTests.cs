@@ -137,6 +137,36 @@ namespace ZalleDexCoreTests
             Assert.Equal("0,0,1," + error, Sql("SELECT enCurso || ',' || finalizada || ',' || abortada || ',' || motivoAborto FROM CAMPANYA WHERE idCampanya = ?", id));
         }
 
+        // When the database fails while a phone's failure is being recorded, the campaign is aborted
+        // with that error.
+        [Fact]
+        public void FalloDeLaBaseDeDatosEnUnEnvioAbortaLaCampanya()
+        {
+            Telefonos("0019B7000031|Lejos|0x20C|fuera de alcance");
+            List<EnvioCampanya.ObjetoEnviable> lista = new List<EnvioCampanya.ObjetoEnviable>();
+            lista.Add(new EnvioCampanya.ObjetoEnviable(EnvioCampanya.TipoArchivoEnvio.texto, Path.Combine(carpeta, "r31.txt"), "txt", "oferta.txt", 31));
+            int id = NuevaCampanya();
+            EnvioCampanya campanya = new EnvioCampanya(id, DateTime.Now, DateTime.Now.AddSeconds(5), lista, 3, 3, "Tienda");
+            campanya.MsTiempoEsperaHiloQueEnviaComprobMasDispositivos = 200;
+            campanya.MsTiempoMinimoEntreBusquedasDispositivos = 500;
+            string error = null;
+            ManualResetEvent avisado = new ManualResetEvent(false);
+            campanya.ErrorProducido += delegate (string d) { error = d; avisado.Set(); };
+            Sql("CREATE TRIGGER contacto_sin_disco BEFORE UPDATE ON CONTACTO BEGIN SELECT RAISE(ABORT, 'disco lleno'); END");
+            try
+            {
+                campanya.EmpezarCampanya();
+                Assert.True(avisado.WaitOne(10000));
+            }
+            finally
+            {
+                Sql("DROP TRIGGER contacto_sin_disco");
+            }
+
+            Assert.Contains("disco lleno", error);
+            Assert.Equal("0,0,1," + error, Sql("SELECT enCurso || ',' || finalizada || ',' || abortada || ',' || motivoAborto FROM CAMPANYA WHERE idCampanya = ?", id));
+        }
+
         // OBEX Object Push: a phone keeps the file it accepts under the name sent (a Unicode name, a body
         // of many packets); a refusal or a phone out of reach ends in an exception.
         [Fact]
