@@ -224,6 +224,9 @@ namespace ZalleDexCore
 		{
 			// Paramos la campaña que pudiera haber arrancada.
 			this.PararCampanya();
+			// The stopped run's abort handler clears the shared state and records the campaign as
+			// aborted, so it must have finished before the new run starts.
+			if (hiloPrincipal != null) hiloPrincipal.Join();
 
 			// Iniciamos el Hilo Principal.
             hiloPrincipal = new Thread(new ThreadStart(this.HiloPrincipal));

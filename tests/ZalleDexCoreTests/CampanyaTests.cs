@@ -137,6 +137,34 @@ namespace ZalleDexCoreTests
             Assert.Equal("0,0,1," + error, Sql("SELECT enCurso || ',' || finalizada || ',' || abortada || ',' || motivoAborto FROM CAMPANYA WHERE idCampanya = ?", id));
         }
 
+        // Starting a running campaign again first ends the running one: its end comes before the new
+        // start, and the new run is left running.
+        [Fact]
+        public void EmpezarDeNuevoTerminaLaCampanyaEnCursoAntesDeArrancar()
+        {
+            Telefonos("# ningún teléfono cerca");
+            int id = NuevaCampanya();
+            EnvioCampanya campanya = new EnvioCampanya(id, DateTime.Now, DateTime.Now.AddHours(1), new List<EnvioCampanya.ObjetoEnviable>(), 3, 3, "Tienda");
+            campanya.MsTiempoEsperaHiloQueEnviaComprobMasDispositivos = 200;
+            campanya.MsTiempoMinimoEntreBusquedasDispositivos = 500;
+            List<string> sucesos = new List<string>();
+            AutoResetEvent arrancada = new AutoResetEvent(false);
+            campanya.ArranqueCampanya += delegate { lock (sucesos) sucesos.Add("arranque"); arrancada.Set(); };
+            campanya.FinCampanya += delegate { lock (sucesos) sucesos.Add("fin"); };
+
+            campanya.EmpezarCampanya();
+            Assert.True(arrancada.WaitOne(10000));
+            campanya.EmpezarCampanya();
+            Assert.True(arrancada.WaitOne(10000));
+            Thread.Sleep(1000);
+
+            lock (sucesos) Assert.Equal(new[] { "arranque", "fin", "arranque" }, sucesos);
+            Assert.True(campanya.EnCurso);
+            Assert.Equal("1,0,0", Sql("SELECT enCurso || ',' || finalizada || ',' || abortada FROM CAMPANYA WHERE idCampanya = ?", id));
+            campanya.PararCampanya();
+            Assert.True(SpinWait.SpinUntil(() => { lock (sucesos) return sucesos.Count == 4; }, 10000));
+        }
+
         // When the database fails while a phone's failure is being recorded, the campaign is aborted
         // with that error.
         [Fact]
