@@ -62,6 +62,11 @@ namespace ZalleDexBD.DataSets {
                 set { this[tableCONTACTO.columnnumeroIntentosError] = value; }
             }
 
+            public bool ningunFormatoValido {
+                get { return ((bool)(this[tableCONTACTO.columnningunFormatoValido])); }
+                set { this[tableCONTACTO.columnningunFormatoValido] = value; }
+            }
+
             public bool enviadoACentral {
                 get { return ((bool)(this[tableCONTACTO.columnenviadoACentral])); }
                 set { this[tableCONTACTO.columnenviadoACentral] = value; }

@@ -554,14 +554,25 @@ namespace ZalleDexCore
                                         dtContacto[0].numeroIntentos = numeroIntentosConexion;
                                         dtContacto[0].numeroIntentosError = numeroIntentosconexionError;
                                         dtContacto[0].enviadoACentral = false;
+                                        dtContacto[0].ningunFormatoValido = objetoAEnviar == null;
                                         taContacto.Update(dtContacto);
                                     }
                                     else
                                     {
                                         numIntentos = 0;
                                         numIntentosError = 0;
-                                        taContacto.Insert(idCampanya, dispositivo.DeviceAddress.ToString(), DateTime.Now, objetoAEnviar.idRecurso, 
-                                        false, false, false, false, null, numeroIntentosConexion, false, numeroIntentosconexionError, false);
+                                        taContacto.Insert(idCampanya, dispositivo.DeviceAddress.ToString(), DateTime.Now, objetoAEnviar == null ? (int?)null : objetoAEnviar.idRecurso, 
+                                        false, false, objetoAEnviar == null, false, null, numeroIntentosConexion, false, numeroIntentosconexionError, false);
+                                    }
+                                    if (objetoAEnviar == null)
+                                    {
+                                        // No listed file suits the device: the row keeps the limits
+                                        // as its counters, so the device is not tried again.
+                                        if (ProcesadaConexionBluetooth != null)
+                                        {
+                                            ProcesadaConexionBluetooth(dispositivo, TipoProcesamientoConexionBluetooth.noFormatoValido);
+                                        }
+                                        continue;
                                     }
                                     if (ProcesadaConexionBluetooth != null)
                                     {

@@ -165,6 +165,37 @@ namespace ZalleDexCoreTests
             Assert.True(SpinWait.SpinUntil(() => { lock (sucesos) return sucesos.Count == 4; }, 10000));
         }
 
+        // A phone whose model supports none of the files is recorded once with no valid format and
+        // is not tried again.
+        [Fact]
+        public void TelefonoSinFormatoValidoQuedaAnotadoYNoSeReintenta()
+        {
+            Sql("DELETE FROM MODELO WHERE cabeceraDireccion = ?", "001A8A");
+            Sql("INSERT INTO MODELO (cabeceraDireccion, userAgent) VALUES (?, ?)", "001A8A", "SAMSUNG-SGH-E250");
+            Telefonos("001A8A000021|Samsung|516|acepta");
+            List<EnvioCampanya.ObjetoEnviable> lista = new List<EnvioCampanya.ObjetoEnviable>();
+            lista.Add(new EnvioCampanya.ObjetoEnviable(EnvioCampanya.TipoArchivoEnvio.imagen, Path.Combine(carpeta, "r21.png"), "png", "oferta.png", 21));
+            File.WriteAllBytes(lista[0].rutaFichero, new byte[] { 0x89, 0x50, 0x4E, 0x47 });
+            int id = NuevaCampanya();
+            EnvioCampanya campanya = new EnvioCampanya(id, DateTime.Now, DateTime.Now.AddHours(1), lista, 3, 3, "Tienda");
+            campanya.MsTiempoEsperaHiloQueEnviaComprobMasDispositivos = 200;
+            campanya.MsTiempoMinimoEntreBusquedasDispositivos = 500;
+            List<EnvioCampanya.TipoProcesamientoConexionBluetooth> procesados = new List<EnvioCampanya.TipoProcesamientoConexionBluetooth>();
+            campanya.ProcesadaConexionBluetooth += delegate (BluetoothDeviceInfo d, EnvioCampanya.TipoProcesamientoConexionBluetooth t) { lock (procesados) procesados.Add(t); };
+            ManualResetEvent fin = new ManualResetEvent(false);
+            campanya.FinCampanya += delegate { fin.Set(); };
+
+            campanya.EmpezarCampanya();
+            Thread.Sleep(3000);
+            campanya.PararCampanya();
+
+            Assert.True(fin.WaitOne(10000));
+
+            lock (procesados) Assert.Equal("noFormatoValido", string.Join(",", procesados));
+            Assert.Equal("1,3,3,1", Sql("SELECT ningunFormatoValido || ',' || numeroIntentos || ',' || numeroIntentosError || ',' || (recursoEnviado IS NULL) FROM CONTACTO WHERE idCampanya = ? AND direccionTerminal = ?", id, "001A8A000021"));
+            Assert.False(Directory.Exists(Path.Combine(carpeta, "001A8A000021")));
+        }
+
         // When the database fails while a phone's failure is being recorded, the campaign is aborted
         // with that error.
         [Fact]
