@@ -281,10 +281,13 @@ namespace ZalleDexCore
                 if (DateTime.Now <= this.fechaInicio)
                 {
                     // Si todavía no estamos dentro del intervalo, Esperamos hasta la hora de inicio.
+                    // Thread.Sleep takes at most Int32.MaxValue ms (about 24.8 days), so a longer wait
+                    // goes in steps of that length.
                     tiempo = this.fechaInicio - DateTime.Now;
-                    if (tiempo > TimeSpan.Zero)
+                    while (tiempo > TimeSpan.Zero)
                     {
-                        Thread.Sleep(tiempo);
+                        Thread.Sleep(tiempo.TotalMilliseconds < int.MaxValue ? tiempo : TimeSpan.FromMilliseconds(int.MaxValue));
+                        tiempo = this.fechaInicio - DateTime.Now;
                     }
                 }
 

@@ -165,6 +165,26 @@ namespace ZalleDexCoreTests
             Assert.True(SpinWait.SpinUntil(() => { lock (sucesos) return sucesos.Count == 4; }, 10000));
         }
 
+        // A campaign due to start more than 25 days ahead waits for its start.
+        [Fact]
+        public void CampanyaLejanaEsperaSuFechaDeInicio()
+        {
+            Telefonos("# ningún teléfono cerca");
+            int id = NuevaCampanya();
+            EnvioCampanya campanya = new EnvioCampanya(id, DateTime.Now.AddDays(30), DateTime.Now.AddDays(31), new List<EnvioCampanya.ObjetoEnviable>(), 3, 3, "Tienda");
+            ManualResetEvent avisado = new ManualResetEvent(false);
+            campanya.ErrorProducido += delegate { avisado.Set(); };
+            campanya.FinCampanya += delegate { avisado.Set(); };
+
+            campanya.EmpezarCampanya();
+
+            Assert.False(avisado.WaitOne(2000));
+            Assert.False(campanya.EnCurso);
+            campanya.PararCampanya();
+            Assert.True(avisado.WaitOne(10000));
+            Assert.Equal("0,0,1,Campaña abortada por el usuario", Sql("SELECT enCurso || ',' || finalizada || ',' || abortada || ',' || motivoAborto FROM CAMPANYA WHERE idCampanya = ?", id));
+        }
+
         // A phone whose model supports none of the files is recorded once with no valid format and
         // is not tried again.
         [Fact]
