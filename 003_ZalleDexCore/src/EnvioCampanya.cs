@@ -825,16 +825,20 @@ namespace ZalleDexCore
                 // The new name is written under every device subkey of this fixed USB path. Any
                 // failure, including a missing key or no write access to HKLM, is ignored and the
                 // existing name stays.
-                cachePath = Registry.LocalMachine.OpenSubKey("SYSTEM\\ControlSet001\\Enum\\USB\\Vid_0a12&Pid_0001");
-                indice = 0;
-                foreach (string deviceName in cachePath.GetSubKeyNames())
+                using (cachePath = Registry.LocalMachine.OpenSubKey("SYSTEM\\ControlSet001\\Enum\\USB\\Vid_0a12&Pid_0001"))
                 {
-                    deviceRegistryKey = cachePath.OpenSubKey(deviceName);
-                    deviceParameterPath = deviceRegistryKey.OpenSubKey("Device Parameters", true);
-                    indice++;
-                    if (deviceParameterPath != null)
+                    indice = 0;
+                    foreach (string deviceName in cachePath.GetSubKeyNames())
                     {
-                        deviceParameterPath.SetValue("Local Name", name);
+                        using (deviceRegistryKey = cachePath.OpenSubKey(deviceName))
+                        using (deviceParameterPath = deviceRegistryKey.OpenSubKey("Device Parameters", true))
+                        {
+                            indice++;
+                            if (deviceParameterPath != null)
+                            {
+                                deviceParameterPath.SetValue("Local Name", name);
+                            }
+                        }
                     }
                 }
             }
