@@ -151,6 +151,32 @@ namespace RalmeTecTests
             Assert.Equal(1, AccesoDatos.EscalarEntero("SELECT enviadoACentral FROM TERMINAL WHERE direccion = ?", kTelefono));
         }
 
+        [Fact]
+        public void Sincronizar_UnTextoQueNoLlegaSeVuelveAPedirEnLaSiguiente()
+        {
+            File.WriteAllText(Path.Combine(carpeta, "central", "emisores.txt"), kGuid + "|tienda|Tienda 010\n");
+            File.WriteAllText(Path.Combine(carpeta, "central", kGuid + ".xml"), "<DsActualizacionZalleDex>"
+                + "<ObtenerRecursosCampanyasEmisor><idRecurso>91014</idRecurso><descripcion>aviso</descripcion><urlRecurso>http://127.0.0.1:" + puerto + "/recursos/aviso010</urlRecurso>"
+                + "<nombreFichero>aviso010</nombreFichero><fechaCreacion>2026-01-01T00:00:00</fechaCreacion><tipoRecurso>3</tipoRecurso><extension>txt</extension><prioridad>1</prioridad></ObtenerRecursosCampanyasEmisor>"
+                + "</DsActualizacionZalleDex>");
+            Configuracion.UrlConexion = Url;
+            Configuracion.GuidInstalacion = kGuid;
+            FrmPrincipal principal = new FrmPrincipal(FrmPrincipal.EFuncionamientoZalleDex.EnRed);
+            MethodInfo sincronizar = typeof(FrmPrincipal).GetMethod("timerZalleDexRed_Tick", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            // The file is not on the server yet: the sync fails and keeps no resource without its file
+            sincronizar.Invoke(principal, new object[] { null, EventArgs.Empty });
+            Assert.NotEqual("", Campo<ToolStripStatusLabel>(principal, "lblError").Text);
+            Assert.Equal(0, AccesoDatos.EscalarEntero("SELECT COUNT(*) FROM RECURSO WHERE idRecursoCentral = ?", 91014));
+
+            // Once it is there, the next sync brings it
+            Directory.CreateDirectory(Path.Combine(carpeta, "recursos"));
+            File.WriteAllText(Path.Combine(carpeta, "recursos", "aviso010.txt"), "aviso");
+            sincronizar.Invoke(principal, new object[] { null, EventArgs.Empty });
+            principal.Dispose();
+            Assert.Equal("aviso", File.ReadAllText(AccesoDatos.Escalar("SELECT rutaFichero FROM RECURSO WHERE idRecursoCentral = ?", 91014) + ".txt"));
+        }
+
         private static DataTable Tabla(string sql, params object[] valores)
         {
             DataTable tabla = new DataTable();
@@ -160,13 +186,13 @@ namespace RalmeTecTests
 
         private static void Limpiar()
         {
-            foreach (DataRow recurso in Tabla("SELECT idRecurso, rutaFichero FROM RECURSO WHERE idRecursoCentral IN (?, ?, ?)", 91011, 91012, 91013).Rows)
+            foreach (DataRow recurso in Tabla("SELECT idRecurso, rutaFichero FROM RECURSO WHERE idRecursoCentral IN (?, ?, ?, ?)", 91011, 91012, 91013, 91014).Rows)
             {
                 string ruta = ((string)recurso["rutaFichero"]).Replace('\\', '/');
                 if (Directory.Exists(Path.GetDirectoryName(ruta)))
                     foreach (string fichero in Directory.GetFiles(Path.GetDirectoryName(ruta), Path.GetFileName(ruta) + ".*"))
                         File.Delete(fichero);
-                foreach (string sql in new[] { "ASIGNA_FORMATO_VIDEO WHERE idVideo", "ASIGNA_FORMATO_IMAGEN WHERE idImagen", "VIDEO WHERE idVideo", "IMAGEN WHERE idImagen", "AUDIO WHERE idAudio", "RECURSO WHERE idRecurso" })
+                foreach (string sql in new[] { "ASIGNA_FORMATO_VIDEO WHERE idVideo", "ASIGNA_FORMATO_IMAGEN WHERE idImagen", "VIDEO WHERE idVideo", "IMAGEN WHERE idImagen", "AUDIO WHERE idAudio", "TEXTO WHERE idTexto", "RECURSO WHERE idRecurso" })
                     AccesoDatos.Ejecutar("DELETE FROM " + sql + " = ?", recurso["idRecurso"]);
             }
             AccesoDatos.Ejecutar("DELETE FROM CAMPANYA WHERE idCampanyaCentral IN (?, ?, ?)", 91001, 91002, 91003);

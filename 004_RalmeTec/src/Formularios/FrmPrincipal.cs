@@ -597,9 +597,18 @@ namespace RalmeTec.Formularios
                                 {
                                         // Text and Java have a single file, so it is copied only
                                         // when the resource is first created. The format switch
-                                        // below does nothing for them.
+                                        // below does nothing for them. A failed copy takes the new
+                                        // rows away again, so that the next sync creates them anew.
                                         taTextoLocal.Insert(idRecursoLocal, drSWRecurso.extension);
+                                        try
+                                        {
                                             GestorArchivos.CopiarArchivo(drSWRecurso.urlRecurso + "." + drSWRecurso.extension, rutaCompleta, CredentialCache.DefaultCredentials);
+                                        }
+                                        catch
+                                        {
+                                            taGenerica.BorrarRecurso(idRecursoLocal);
+                                            throw;
+                                        }
                                     break;
                                 }
                             #endregion
@@ -607,7 +616,15 @@ namespace RalmeTec.Formularios
                             case 4:
                                 {
                                     taJavaLocal.Insert(idRecursoLocal, drSWRecurso.extension);
+                                    try
+                                    {
                                         GestorArchivos.CopiarArchivo(drSWRecurso.urlRecurso, rutaCompleta, CredentialCache.DefaultCredentials);
+                                    }
+                                    catch
+                                    {
+                                        taGenerica.BorrarRecurso(idRecursoLocal);
+                                        throw;
+                                    }
                                     break;
                                 }
                             #endregion
