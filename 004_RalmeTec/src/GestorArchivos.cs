@@ -106,9 +106,8 @@ namespace RalmeTec
                     // Crear los directorios del archivo de destino que no existan
                     dirDestino = System.IO.Path.GetDirectoryName(rutaFicheroDestino);
                     // GetDirectoryName returns an empty string for a bare file name such as
-                    // "a.txt". Directory.Exists is then false and CreateDirectory throws
-                    // ArgumentException, which reaches the caller unwrapped.
-                    if (!System.IO.Directory.Exists(dirDestino))
+                    // "a.txt", which is written to the current folder and needs none.
+                    if (dirDestino != "" && !System.IO.Directory.Exists(dirDestino))
                     {
                         System.IO.Directory.CreateDirectory(dirDestino);
                     }

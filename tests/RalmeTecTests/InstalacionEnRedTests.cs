@@ -177,6 +177,23 @@ namespace RalmeTecTests
             Assert.Equal("aviso", File.ReadAllText(AccesoDatos.Escalar("SELECT rutaFichero FROM RECURSO WHERE idRecursoCentral = ?", 91014) + ".txt"));
         }
 
+        [Fact]
+        public void CopiarArchivo_ConSoloElNombreEscribeEnLaCarpetaActual()
+        {
+            File.WriteAllText(Path.Combine(carpeta, "aviso010.txt"), "aviso");
+            string actual = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.Combine(carpeta, "central");
+            try
+            {
+                GestorArchivos.CopiarArchivo("http://127.0.0.1:" + puerto + "/aviso010.txt", "copia010.txt", null);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = actual;
+            }
+            Assert.Equal("aviso", File.ReadAllText(Path.Combine(carpeta, "central", "copia010.txt")));
+        }
+
         private static DataTable Tabla(string sql, params object[] valores)
         {
             DataTable tabla = new DataTable();
