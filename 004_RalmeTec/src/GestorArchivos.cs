@@ -26,7 +26,7 @@ namespace RalmeTec
             listaProtocolos.Add("http://");
             listaProtocolos.Add("ftp://");
             listaProtocolosSeguros.Add("https://");
-            listaProtocolosSeguros.Add("ftp://");
+            listaProtocolosSeguros.Add("ftps://");
         }
         #endregion
 
