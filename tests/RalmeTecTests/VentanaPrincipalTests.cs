@@ -9,6 +9,7 @@ using Microsoft.Win32;
 using RalmeTec;
 using RalmeTec.Datasets;
 using RalmeTec.Formularios;
+using RalmeTec.Formularios.Utilidad;
 using Xunit;
 using static RalmeTecTests.Formularios;
 
@@ -136,6 +137,18 @@ namespace RalmeTecTests
             Invocar("timerBuscaCampanyas_Tick", null, EventArgs.Empty);
             Esperar(() => mensajes.Contains("Prerrequisitos de ZalleDex|") && Campo<Button>(principal, "btnEmpezar").Enabled);
             Assert.False(Campo<Timer>(principal, "timerBuscaCampanyas").Enabled);
+        }
+
+        [Fact]
+        public void BarraProgreso_SeCierraAunqueSuVentanaYaSeHayaCerrado()
+        {
+            FrmBarraProgreso barra = new FrmBarraProgreso();
+            barra.Show();
+            Process ventana = Campo<Process>(barra, "p");
+            ventana.Kill();
+            ventana.WaitForExit();
+            barra.Close();
+            Assert.True(barra.IsDisposed);
         }
 
         [Fact]

@@ -82,7 +82,12 @@ namespace RalmeTec.Formularios.Utilidad
             // p stays null if Load never ran.
             if (p != null)
             {
-                p.Kill();
+                // The progress window may have ended already, closed by the user.
+                if (!p.HasExited)
+                {
+                    p.Kill();
+                }
+                p.Dispose();
             }
         }
 
