@@ -95,6 +95,7 @@ namespace RalmeTecTests
             Esperar(() => File.Exists(recibido) && lista.Items.Count == 1 && AccesoDatos.EscalarEntero("SELECT COUNT(*) FROM CONTACTO WHERE idCampanya = ? AND enviado = ?", 60001, 1) == 1);
             Assert.Equal(new[] { recibido }, Directory.GetFiles(Path.Combine(carpeta, kTelefono)));
             Assert.Equal(new[] { "Teléfono 006", kTelefono, "Nokia 6230" }, new[] { lista.Items[0].Text, lista.Items[0].SubItems[1].Text, lista.Items[0].SubItems[3].Text });
+            Assert.InRange(DateTime.Parse(lista.Items[0].SubItems[2].Text), DateTime.Now.AddMinutes(-1), DateTime.Now);
             Assert.Equal("Saludo 006", Campo<ToolStripStatusLabel>(principal, "lblCampanya").Text);
 
             Invocar("timerProgresoCampanya_Tick", null, EventArgs.Empty);

@@ -125,8 +125,8 @@ namespace RalmeTec.Controles
 
             /// Añadimos subítems. Primero direccíón para usarla después en los demás.
             lvItem.SubItems.Add(dispositivoBluetooth.DeviceAddress.ToString());
-            /// Corregimos la Ultima Fecha haciendo +2.
-            lvItem.SubItems.Add(dispositivoBluetooth.LastSeen.AddHours(2).ToString());
+            /// La Ultima Fecha viene en UTC: la pasamos a la hora local.
+            lvItem.SubItems.Add(dispositivoBluetooth.LastSeen.ToLocalTime().ToString());
 
             lvItem.SubItems.Add("");
             lvItem.SubItems.Add("0");
