@@ -442,8 +442,13 @@ namespace RalmeTec.Controles
 
                 this.listViewContactos.Invoke(this.delegadoActualizarlistaContactos, this.listViewContactos, lvContactos);
             }
-            catch
+            catch (System.Threading.ThreadAbortException)
             {
+                // La campaña se está parando.
+            }
+            catch (Exception ex)
+            {
+                Errores.MostrarMensajeError(ex, "Error al Actualizar la lista de dispositivos detectados");
             }
         }
         /// <summary>
