@@ -214,6 +214,7 @@ namespace RalmeTec.Formularios
                 }
                 // The dialog is modal, so this window stays blocked until the report is closed.
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception exception)
             {
