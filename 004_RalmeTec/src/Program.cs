@@ -60,6 +60,7 @@ namespace RalmeTec
             if (RegUsuario != null)
             {
                 valor = RegUsuario.GetValue("TipoInstalacionZalleDex");
+                RegUsuario.Close();
                 // ToString lets both a DWORD 2 and a string "2" count.
                 if (valor != null && int.TryParse(valor.ToString(), out tipoInstalacion))
                 {
