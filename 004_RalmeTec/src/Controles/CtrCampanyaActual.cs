@@ -228,11 +228,13 @@ namespace RalmeTec.Controles
         /// <param name="rutaArchivo">Ruta del archivo</param>
         private void AbrirArchivo(string rutaArchivo)
         {
-            System.Diagnostics.Process proceso = new System.Diagnostics.Process();
-            proceso.StartInfo.FileName = rutaArchivo;
-            // With no program named, the file opens through the shell association, which uses the
-            // default program for its type.
-            proceso.Start();
+            using (System.Diagnostics.Process proceso = new System.Diagnostics.Process())
+            {
+                proceso.StartInfo.FileName = rutaArchivo;
+                // With no program named, the file opens through the shell association, which uses the
+                // default program for its type.
+                proceso.Start();
+            }
         }
 
         private void treeViewCampanya_AfterSelect(object sender, TreeViewEventArgs e)
