@@ -56,7 +56,9 @@ namespace RalmeTec
             {
                 try
                 {
-                    request = WebRequest.Create(uriOrigen);
+                    // ftps es ftp con EnableSsl
+                    request = WebRequest.Create(uriOrigen.StartsWith("ftps://") ? "ftp" + uriOrigen.Substring(4) : uriOrigen);
+                    if (request is FtpWebRequest) ((FtpWebRequest)request).EnableSsl = ProtocoloSeguro(uriOrigen);
                     request.Credentials = credenciales;
 
                     // Validar el certificado de seguridad si el protocolo es seguro
@@ -97,7 +99,8 @@ namespace RalmeTec
                                 // because a WebRequest cannot be sent a second time. The stream
                                 // and response left by the failed try are closed first so their
                                 // connections are released.
-                                request = WebRequest.Create(uriOrigen);
+                                request = WebRequest.Create(uriOrigen.StartsWith("ftps://") ? "ftp" + uriOrigen.Substring(4) : uriOrigen);
+                                if (request is FtpWebRequest) ((FtpWebRequest)request).EnableSsl = ProtocoloSeguro(uriOrigen);
                                 request.Credentials = credenciales;
                             }
                         }

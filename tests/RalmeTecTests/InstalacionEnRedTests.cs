@@ -194,6 +194,14 @@ namespace RalmeTecTests
             Assert.Equal("aviso", File.ReadAllText(Path.Combine(carpeta, "central", "copia010.txt")));
         }
 
+        [Fact]
+        public void CopiarArchivo_UnaDireccionFtpsSeIntentaDescargar()
+        {
+            // Nada escucha en el puerto 1: falla la conexión, no el protocolo
+            Exception error = Assert.Throws<Exception>(() => GestorArchivos.CopiarArchivo("ftps://127.0.0.1:1/a.txt", Path.Combine(carpeta, "a011.txt"), new System.Net.NetworkCredential("usuario", "clave")));
+            Assert.StartsWith("Error en la petición web", error.Message);
+        }
+
         private static DataTable Tabla(string sql, params object[] valores)
         {
             DataTable tabla = new DataTable();
