@@ -26,6 +26,15 @@ namespace RalmeTec
                 }
                 catch (Exception)
                 {
+                    // Sin acceso a su módulo principal (otra arquitectura u otros permisos): cuenta su nombre de proceso
+                    try
+                    {
+                        if (proceso.ProcessName.ToLower() == Path.GetFileNameWithoutExtension(_nombreImagenProceso))
+                            cantidad++;
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
             }
 
