@@ -56,5 +56,15 @@ namespace RalmeTec
 
             return resultado;
         }
+
+        /// <summary>
+        /// Borra los ficheros rutaSinExtension.* de un recurso importado y sus filas.
+        /// </summary>
+        public static void BorrarRecursoImportado(string rutaSinExtension, int idRecurso)
+        {
+            foreach (string fichero in Directory.GetFiles(Path.GetDirectoryName(rutaSinExtension), Path.GetFileName(rutaSinExtension) + ".*"))
+                File.Delete(fichero);
+            new Datasets.DsActualizacionDesdeCentralTableAdapters.QueriesTableAdapter().BorrarRecurso(idRecurso);
+        }
     }
 }

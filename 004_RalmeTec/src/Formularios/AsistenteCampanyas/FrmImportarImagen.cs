@@ -352,9 +352,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                 // sync deletes a resource.
                 if (idRecursoAInsertar > 0)
                 {
-                    foreach (string fichero in Directory.GetFiles(Path.GetDirectoryName(nombreFicheroSinExtension), Path.GetFileName(nombreFicheroSinExtension) + ".*"))
-                        File.Delete(fichero);
-                    new RalmeTec.Datasets.DsActualizacionDesdeCentralTableAdapters.QueriesTableAdapter().BorrarRecurso(idRecursoAInsertar.Value);
+                    Utilidades.BorrarRecursoImportado(nombreFicheroSinExtension, idRecursoAInsertar.Value);
                 }
                 MessageBox.Show(excepcion.Message, "Error al intentar importar un archivo",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);        

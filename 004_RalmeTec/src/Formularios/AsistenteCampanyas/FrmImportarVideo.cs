@@ -196,9 +196,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                 // sync deletes a resource.
                 if (idRecurso > 0)
                 {
-                    foreach (string fichero in Directory.GetFiles(Path.GetDirectoryName(rutaSinExtension), Path.GetFileName(rutaSinExtension) + ".*"))
-                        File.Delete(fichero);
-                    new Datasets.DsActualizacionDesdeCentralTableAdapters.QueriesTableAdapter().BorrarRecurso(idRecurso.Value);
+                    Utilidades.BorrarRecursoImportado(rutaSinExtension, idRecurso.Value);
                 }
                 MessageBox.Show(ex.Message,
                 "Error al intentar importar un archivo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
