@@ -57,7 +57,8 @@ namespace RalmeTec
                 try
                 {
                     // ftps es ftp con EnableSsl
-                    request = WebRequest.Create(uriOrigen.StartsWith("ftps://") ? "ftp" + uriOrigen.Substring(4) : uriOrigen);
+                    String uriPeticion = uriOrigen.StartsWith("ftps://") ? "ftp" + uriOrigen.Substring(4) : uriOrigen;
+                    request = WebRequest.Create(uriPeticion);
                     if (request is FtpWebRequest) ((FtpWebRequest)request).EnableSsl = ProtocoloSeguro(uriOrigen);
                     request.Credentials = credenciales;
 
@@ -99,7 +100,7 @@ namespace RalmeTec
                                 // because a WebRequest cannot be sent a second time. The stream
                                 // and response left by the failed try are closed first so their
                                 // connections are released.
-                                request = WebRequest.Create(uriOrigen.StartsWith("ftps://") ? "ftp" + uriOrigen.Substring(4) : uriOrigen);
+                                request = WebRequest.Create(uriPeticion);
                                 if (request is FtpWebRequest) ((FtpWebRequest)request).EnableSsl = ProtocoloSeguro(uriOrigen);
                                 request.Credentials = credenciales;
                             }

@@ -44,7 +44,8 @@ namespace ActualizadorZalleDex.Utilidad
                 try
                 {
                     // ftps es ftp con EnableSsl
-                    peticionWeb = WebRequest.Create(uriOrigen.StartsWith("ftps://") ? "ftp" + uriOrigen.Substring(4) : uriOrigen);
+                    String uriPeticion = uriOrigen.StartsWith("ftps://") ? "ftp" + uriOrigen.Substring(4) : uriOrigen;
+                    peticionWeb = WebRequest.Create(uriPeticion);
                     if (peticionWeb is FtpWebRequest) ((FtpWebRequest)peticionWeb).EnableSsl = ProtocoloSeguro(uriOrigen);
 
                     peticionWeb.Credentials = credenciales;
@@ -84,7 +85,7 @@ namespace ActualizadorZalleDex.Utilidad
                                     respuestaWeb = null;
                                 }
                                 
-                                peticionWeb = WebRequest.Create(uriOrigen.StartsWith("ftps://") ? "ftp" + uriOrigen.Substring(4) : uriOrigen);
+                                peticionWeb = WebRequest.Create(uriPeticion);
                                 if (peticionWeb is FtpWebRequest) ((FtpWebRequest)peticionWeb).EnableSsl = ProtocoloSeguro(uriOrigen);
                                 peticionWeb.Credentials = credenciales;
                             }
