@@ -17,7 +17,7 @@ namespace LibrariesTests
 			int puerto = Servidor.Start(datos);
 			// Under Mono a SOAP client hides the test config's appSettings from then on, so SystemLog
 			// reads its SMTP server before one is made, whichever test class runs first.
-			RuntimeHelpers.RunClassConstructor(typeof(SystemLog.SystemLog).Assembly.GetType("SystemLog_2.Configuration.Config").TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(SystemLog.SystemLog).Assembly.GetType("SystemLog.Configuration.Config").TypeHandle);
 			try
 			{
 				WSVallalin sms = new WSVallalin();

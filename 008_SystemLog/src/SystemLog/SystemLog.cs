@@ -3,8 +3,8 @@ using System.IO;
 using System.Diagnostics;
 using System.Threading;
 using System.Text.RegularExpressions;
-using SystemLog_2.Configuration;
-using SystemLog_2.Email;
+using SystemLog.Configuration;
+using SystemLog.Email;
 
 namespace SystemLog
 {

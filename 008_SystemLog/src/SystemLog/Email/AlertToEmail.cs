@@ -1,9 +1,9 @@
 using System;
 using System.Net;
 using System.Diagnostics;
-using SystemLog_2.Configuration;
+using SystemLog.Configuration;
 
-namespace SystemLog_2.Email {
+namespace SystemLog.Email {
 	/// <summary>
 	/// Descripción breve de AlertToEmail.
 	/// </summary>

@@ -1,6 +1,6 @@
 using System;
 
-namespace SystemLog_2.Configuration {
+namespace SystemLog.Configuration {
 	/// <summary>
 	/// Descripción breve de Config.
 	/// </summary>
