@@ -116,7 +116,7 @@ namespace SystemLog
 			try {			
 				fic= new FileStream(Config.FilenameErrorGrave,FileMode.Append,FileAccess.Write);
 				sw= new StreamWriter(fic);
-				sw.WriteLine(FormatLineWithoutProcess(texto));											
+				sw.WriteLine(FormatLine(texto));											
 			} catch(Exception e) {
 				Console.WriteLine("SystemLog. ERROR: "+e.Message);
 				throw e;
@@ -129,17 +129,17 @@ namespace SystemLog
 			}
 		}
 
-		string FormatLineWithoutProcess(string texto) {
+		string FormatLine(string texto) {
 			// Only "\n" is replaced, so a message stays on one line; a "\r" is kept as is.
 			string	textoAlterado = Regex.Replace(texto, "\n", " ");//quitar los saltos de linea
 			return DateTime.Now.ToString()+"\t("+Process.GetCurrentProcess().ProcessName+")\t"+textoAlterado;
 		}
 
 		/// <summary>
-		/// Same layout as FormatLineWithoutProcess, with "(undefined)" in place of the process
+		/// Same layout as FormatLine, with "(undefined)" in place of the process
 		/// name.
 		/// </summary>
-		string FormatLineWithoutProcessWithoutProcess(string texto) {
+		string FormatLineWithoutProcess(string texto) {
 			string	textoAlterado = Regex.Replace(texto, "\n", " ");//quitar los saltos de linea
 			return DateTime.Now.ToString()+"\t(undefined)\t"+textoAlterado;
 		}
@@ -152,11 +152,11 @@ namespace SystemLog
 			try {
 				// Empty filename means console output in the same line format.
 				if (filenameLog=="")  {
-					Console.WriteLine(FormatLineWithoutProcessWithoutProcess(texto));				
+					Console.WriteLine(FormatLineWithoutProcess(texto));				
 				} else {
 					fic= new FileStream(filenameLog,FileMode.Append,FileAccess.Write);
 					sw= new StreamWriter(fic);
-					sw.WriteLine(FormatLineWithoutProcessWithoutProcess(texto));						
+					sw.WriteLine(FormatLineWithoutProcess(texto));						
 				}
 			} catch(Exception e) {
 				Console.WriteLine("SystemLog. ERROR: "+e.Message);
@@ -177,11 +177,11 @@ namespace SystemLog
 			mutexLogError.WaitOne();				
 			try {					
 				if (filenameLogError =="") {
-					Console.WriteLine(FormatLineWithoutProcessWithoutProcess(texto));				
+					Console.WriteLine(FormatLineWithoutProcess(texto));				
 				} else {
 					fic= new FileStream(filenameLogError,FileMode.Append,FileAccess.Write);
 					sw= new StreamWriter(fic);
-					sw.WriteLine(FormatLineWithoutProcessWithoutProcess(texto));						
+					sw.WriteLine(FormatLineWithoutProcess(texto));						
 				}
 			} catch(Exception e) {
 				Console.WriteLine("SystemLog. ERROR: "+e.Message);
@@ -202,11 +202,11 @@ namespace SystemLog
 			mutexLog.WaitOne();			
 			try {
 				if (filenameLog=="") {
-					Console.WriteLine(FormatLineWithoutProcess(texto));				
+					Console.WriteLine(FormatLine(texto));				
 				} else {					
 					fic= new FileStream(filenameLog,FileMode.Append,FileAccess.Write);
 					sw= new StreamWriter(fic);
-					sw.WriteLine(FormatLineWithoutProcess(texto));										
+					sw.WriteLine(FormatLine(texto));										
 				}
 			} catch(Exception e) {
 				Console.WriteLine("SystemLog. ERROR: "+e.Message);
@@ -234,11 +234,11 @@ namespace SystemLog
 			mutexLogError.WaitOne();			
 			try {
 				if (filenameLogError=="") {
-					Console.WriteLine(FormatLineWithoutProcess(texto));				
+					Console.WriteLine(FormatLine(texto));				
 				} else {					
 					fic= new FileStream(filenameLogError,FileMode.Append,FileAccess.Write);
 					sw= new StreamWriter(fic);
-					sw.WriteLine(FormatLineWithoutProcess(texto));										
+					sw.WriteLine(FormatLine(texto));										
 				}
 			} catch(Exception e) {
 				Console.WriteLine("SystemLog. ERROR: "+e.Message);
@@ -259,11 +259,11 @@ namespace SystemLog
 			mutexLogCritical.WaitOne();
 			try {
 				if (filenameLogCritical=="") {
-					Console.WriteLine(FormatLineWithoutProcess(texto));				
+					Console.WriteLine(FormatLine(texto));				
 				} else {					
 					fic= new FileStream(filenameLogCritical,FileMode.Append,FileAccess.Write);
 					sw= new StreamWriter(fic);
-					sw.WriteLine(FormatLineWithoutProcess(texto));										
+					sw.WriteLine(FormatLine(texto));										
 				}				
 				// Runs after the line is written and while the critical mutex is held, so other
 				// writers of the critical file wait for the email send.
@@ -300,11 +300,11 @@ namespace SystemLog
 			mutexLogWarnings.WaitOne();			
 			try {
 				if (filenameLogWarnings=="") {
-					Console.WriteLine(FormatLineWithoutProcess(texto));			
+					Console.WriteLine(FormatLine(texto));			
 				} else {					
 					fic= new FileStream(filenameLogWarnings,FileMode.Append,FileAccess.Write);
 					sw= new StreamWriter(fic);
-					sw.WriteLine(FormatLineWithoutProcess(texto));										
+					sw.WriteLine(FormatLine(texto));										
 				}
 			} catch(Exception e) {
 				Console.WriteLine("SystemLog. ERROR: "+e.Message);
