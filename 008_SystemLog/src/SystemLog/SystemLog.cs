@@ -64,7 +64,7 @@ namespace SystemLog
 			if (alertCritical) {
 				// Ticks are 100 ns units, so dividing by 10,000,000 gives whole seconds; for
 				// example, 7200 seconds after the last alert equals 120*60 and allows a new email.
-				long tiempoTranscurrido = (DateTime.Now.Ticks-lastAlert.Ticks)/10000000;//tiempo en segundos entre los dos
+				long tiempoTranscurrido = (DateTime.Now.Ticks-lastAlert.Ticks)/TimeSpan.TicksPerSecond;//tiempo en segundos entre los dos
 				if (tiempoTranscurrido >= Config.WaitMinutes*60) {
 					alertCritical = false;
 				}
