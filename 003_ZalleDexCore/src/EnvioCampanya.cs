@@ -672,7 +672,7 @@ namespace ZalleDexCore
                 throw new Exception("No existe ningún fichero definido para mandar por Bluetooth");
             }
             // Obtenemos el user agent o en su defecto el código MAC(6 dígitos iniciales de la dirección)
-            userAgent = taQueriesEnvio.ObtenerUserAgent(dispositivo.DeviceAddress.ToString().Substring(0,6));
+            userAgent = taQueriesEnvio.ObtenerUserAgent(dispositivo.DeviceAddress.ToString().Substring(0,kLongitudCabeceraDireccionMACBluetooth));
             // With no user agent, the first file is sent whatever its type.
             if (userAgent == null)
             {
