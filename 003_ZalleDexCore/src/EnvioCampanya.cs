@@ -782,8 +782,8 @@ namespace ZalleDexCore
                         // Only devices whose class-of-device Device value is 524 or 516 are
                         // queued. Other devices are still reported through
                         // NuevosDispositivosDetectados but are never sent to.
-                        if ((int)dispositivo.ClassOfDevice.Device == 524 ||
-                                        (int)dispositivo.ClassOfDevice.Device == 516)
+                        if (dispositivo.ClassOfDevice.Device == DeviceClass.SmartPhone ||
+                                        dispositivo.ClassOfDevice.Device == DeviceClass.CellPhone)
                         {
                             enviado = taQueriesSincronizacion.ContactoRealizado(idCampanya, dispositivo.DeviceAddress.ToString(),numeroIntentosConexion,numeroIntentosconexionError);
                             // A non-null, non-zero answer means this device is finished for the
