@@ -33,7 +33,7 @@ namespace ZalleDexCore{
 				//Si no hemos estamos conectamos intentaremos conectar hasta que superemos porque recibamos un error
 				threadConexion = new Thread(IntentarConectarConBluetooh);
 				threadConexion.Priority = ThreadPriority.AboveNormal; //Es importante ser prioritarios
-				threadConexion.Start((object)parametros);
+				threadConexion.Start(parametros);
 
 				//Obtenemos el tiempo actual
 				DateTime tiempoDesconexion = DateTime.Now;
