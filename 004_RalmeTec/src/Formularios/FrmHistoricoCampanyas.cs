@@ -180,7 +180,6 @@ namespace RalmeTec.Formularios
         {
             try
             {
-                int idCampanya;
                 FrmInformeHistorico frm = new FrmInformeHistorico();
 
                 // The report follows the visible tab: the current campaign on the first tab, the
@@ -190,8 +189,7 @@ namespace RalmeTec.Formularios
                     taCampanya.FillByCampanyaActual(dsHistoricosCampanyasActual.CAMPANYA);
                     if (dsHistoricosCampanyasActual.CAMPANYA.Rows.Count > 0)
                     {
-                        idCampanya = dsHistoricosCampanyasActual.CAMPANYA[0].idCampanya;
-                        frm.IdCampanya = idCampanya;
+                        frm.IdCampanya = dsHistoricosCampanyasActual.CAMPANYA[0].idCampanya;
                     }
                     else
                     {
@@ -203,8 +201,7 @@ namespace RalmeTec.Formularios
                 {
                     if (cmbBoxCampanya.SelectedIndex >= 0)
                     {
-                        idCampanya = (int)cmbBoxCampanya.SelectedValue;
-                        frm.IdCampanya = idCampanya;
+                        frm.IdCampanya = (int)cmbBoxCampanya.SelectedValue;
                     }
                     else
                     {
