@@ -69,10 +69,9 @@ namespace RalmeTec.Formularios.Utilidad
         {
             try
             {
-                string rutaFichero = Constantes.kRutasFicheros.kRutaFicheroBarraProgreso;
                 // Writes "total|current|title|state" to one file, e.g. "10|3|Progreso|Enviando". A
                 // failed write is ignored, so updates never throw.
-                System.IO.File.WriteAllText(rutaFichero, totalOperaciones + "|" + numeroOperacionActual + "|" + this.Text + "|" + tlStrLblEstado.Text);
+                System.IO.File.WriteAllText(Constantes.kRutasFicheros.kRutaFicheroBarraProgreso, totalOperaciones + "|" + numeroOperacionActual + "|" + this.Text + "|" + tlStrLblEstado.Text);
             }
             catch { }
         }
