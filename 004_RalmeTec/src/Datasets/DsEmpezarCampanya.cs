@@ -35,9 +35,9 @@ namespace RalmeTec.Datasets
                 Columna("remitente", typeof(string));
                 Columna("intentosConexionDispositivo", typeof(short));
                 Columna("intentosConexionError", typeof(short));
-                foreach (string recurso in new string[] { "videoCampanya", "prioridadVideo", "audioCampanya", "prioridadAudio",
+                foreach (string columna in new string[] { "videoCampanya", "prioridadVideo", "audioCampanya", "prioridadAudio",
                     "imagenCampanya", "prioridadImagen", "textoCampanya", "prioridadTexto", "aplicacionJava", "prioridadAplicacionJava" })
-                    Columna(recurso, typeof(int));
+                    Columna(columna, typeof(int));
             }
         }
 
