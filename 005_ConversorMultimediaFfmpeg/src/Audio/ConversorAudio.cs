@@ -10,8 +10,7 @@ namespace ConversorMultimediaFfmpeg.Audio
         aac,
         amr,
         wav,
-        mmf,
-        wav_pcm_s16le = wav
+        mmf
     }
 
     public enum EFrecuenciaMuestreo

@@ -9,7 +9,7 @@ namespace RalmeTec.OpcionesConversion.Audio
     {
         public wav()
         {
-            formatoAudio = EFormatoAudio.wav_pcm_s16le;
+            formatoAudio = EFormatoAudio.wav;
             // A bit rate is set even though 16-bit PCM's rate follows from sample frequency and
             // channel count.
             bitRate = EBitrate.k128;
