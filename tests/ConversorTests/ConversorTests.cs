@@ -30,7 +30,7 @@ namespace ConversorTests
 			OpcionesConversionAudio opciones = new OpcionesConversionAudio();
 			Assert.Equal("-i \"in.wav\" -f mp3 -ab 64Kb -ac 1 -ar 44100 \"out\"", Argumentos(typeof(ConversorAudio), opciones));
 			opciones.formatoAudio = ConversorMultimediaFfmpeg.Audio.EFormatoAudio.wav;
-			opciones.bitRate = EBitrate.k128;
+			opciones.bitRate = EBitrate._128Kbs;
 			opciones.canalesAudio = ConversorMultimediaFfmpeg.Audio.ECanalesAudio.original;
 			Assert.Equal("-i \"in.wav\" -f wav -ab 128Kb -ar 44100 \"out\"", Argumentos(typeof(ConversorAudio), opciones));
 		}

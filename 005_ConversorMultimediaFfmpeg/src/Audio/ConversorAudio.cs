@@ -43,8 +43,7 @@ namespace ConversorMultimediaFfmpeg.Audio
         _7_4Kbs,
         _7_95Kbs,
         _10_2Kbs,
-        _12_2Kbs,
-        k128 = _128Kbs
+        _12_2Kbs
     }
 
     public enum ECanalesAudio

@@ -10,7 +10,7 @@ namespace RalmeTec.OpcionesConversion.Audio
         public aac()
         {
             formatoAudio = EFormatoAudio.aac;
-            bitRate = EBitrate.k128;
+            bitRate = EBitrate._128Kbs;
             frecuenciaMuestreo = EFrecuenciaMuestreo.Hz44;
             canalesAudio = ECanalesAudio.original;
         }

@@ -10,7 +10,7 @@ namespace RalmeTec.OpcionesConversion.Audio
         public mp3()
         {
             formatoAudio = EFormatoAudio.mp3;
-            bitRate = EBitrate.k128;
+            bitRate = EBitrate._128Kbs;
             frecuenciaMuestreo = EFrecuenciaMuestreo.Hz44;
             canalesAudio = ECanalesAudio.original;
         }

@@ -12,7 +12,7 @@ namespace RalmeTec.OpcionesConversion.Audio
             formatoAudio = EFormatoAudio.wav;
             // A bit rate is set even though 16-bit PCM's rate follows from sample frequency and
             // channel count.
-            bitRate = EBitrate.k128;
+            bitRate = EBitrate._128Kbs;
             frecuenciaMuestreo = EFrecuenciaMuestreo.Hz44;
             // The source channel layout is kept.
             canalesAudio = ECanalesAudio.original;

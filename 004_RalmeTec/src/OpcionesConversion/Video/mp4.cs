@@ -20,7 +20,7 @@ namespace RalmeTec.OpcionesConversion.Video
             frameRate = EFrameRateVideo.original;
             canalesAudio = ECanalesAudio.original;
             formatoAudio = EFormatoAudio.aac;
-            bitRateAudio = EBitrateAudio.k128;
+            bitRateAudio = EBitrateAudio._128Kbs;
             frecuenciaMuestreo = EFrecuenciaMuestreoAudio.Hz44; 
         }
     }
