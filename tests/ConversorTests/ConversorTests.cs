@@ -45,7 +45,7 @@ namespace ConversorTests
 			opciones.tamanyoVideo = ETamanyoVideo.ancho_alto;
 			opciones.frameRate = EFrameRateVideo.original;
 			opciones.canalesAudio = ConversorMultimediaFfmpeg.Video.ECanalesAudio.original;
-			opciones.frecuenciaMuestreo = EFrecuenciaMuestreoAudio.Hz44;
+			opciones.frecuenciaMuestreo = EFrecuenciaMuestreoAudio._44100;
 			Assert.Equal("-i \"in.wav\" -f mp4 -ar 44100 -acodec aac -ab 8Kb -vcodec h263 \"out\"", Argumentos(typeof(ConversorVideo), opciones));
 		}
 

@@ -18,8 +18,7 @@ namespace ConversorMultimediaFfmpeg.Audio
         _8000 = 0,
         _22050 = 1,
         _32000 = 2,
-        _44100 = 3,
-        Hz44 = _44100
+        _44100 = 3
     }
 
     public enum EBitrate

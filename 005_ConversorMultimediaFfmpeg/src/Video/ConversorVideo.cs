@@ -89,8 +89,7 @@ namespace ConversorMultimediaFfmpeg.Video
         _8000 = 0,
         _22050 = 1,
         _32000 = 2,
-        _44100 = 3,
-        Hz44 = _44100
+        _44100 = 3
     }
 
     public enum EBitrateAudio

@@ -11,7 +11,7 @@ namespace RalmeTec.OpcionesConversion.Audio
         {
             formatoAudio = EFormatoAudio.mp3;
             bitRate = EBitrate._128Kbs;
-            frecuenciaMuestreo = EFrecuenciaMuestreo.Hz44;
+            frecuenciaMuestreo = EFrecuenciaMuestreo._44100;
             canalesAudio = ECanalesAudio.original;
         }
     }

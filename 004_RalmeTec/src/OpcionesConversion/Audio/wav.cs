@@ -13,7 +13,7 @@ namespace RalmeTec.OpcionesConversion.Audio
             // A bit rate is set even though 16-bit PCM's rate follows from sample frequency and
             // channel count.
             bitRate = EBitrate._128Kbs;
-            frecuenciaMuestreo = EFrecuenciaMuestreo.Hz44;
+            frecuenciaMuestreo = EFrecuenciaMuestreo._44100;
             // The source channel layout is kept.
             canalesAudio = ECanalesAudio.original;
         }

@@ -21,7 +21,7 @@ namespace RalmeTec.OpcionesConversion.Video
             canalesAudio = ECanalesAudio.original;
             formatoAudio = EFormatoAudio.aac;
             bitRateAudio = EBitrateAudio._128Kbs;
-            frecuenciaMuestreo = EFrecuenciaMuestreoAudio.Hz44; 
+            frecuenciaMuestreo = EFrecuenciaMuestreoAudio._44100; 
         }
     }
 }
