@@ -41,7 +41,7 @@ namespace ConversorTests
 			OpcionesConversionVideo opciones = new OpcionesConversionVideo();
 			Assert.Equal("-i \"in.wav\" -f 3gp -s qcif -r 10 -ac 1 -ar 22050 -acodec aac -ab 8Kb -vcodec h263 \"out\"",
 				Argumentos(typeof(ConversorVideo), opciones));
-			opciones.formatoVideo = EFormatoVideo.mp4_h264;
+			opciones.formatoVideo = EFormatoVideo.mp4;
 			opciones.tamanyoVideo = ETamanyoVideo.ancho_alto;
 			opciones.frameRate = EFrameRateVideo.original;
 			opciones.canalesAudio = ConversorMultimediaFfmpeg.Video.ECanalesAudio.original;

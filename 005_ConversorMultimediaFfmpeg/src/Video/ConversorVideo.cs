@@ -14,8 +14,7 @@ namespace ConversorMultimediaFfmpeg.Video
         mpeg,
         mpeg1,
         mpeg2,
-        mp4,
-        mp4_h264 = mp4
+        mp4
     }
 
     public enum ECodecVideo

@@ -9,9 +9,9 @@ namespace RalmeTec.OpcionesConversion.Video
     {
         public mp4()
         {
-            // Container and codec are chosen independently, so the H.264-named container carries
+            // Container and codec are chosen independently, so the mp4 container carries
             // an mpeg4 video stream.
-            formatoVideo = EFormatoVideo.mp4_h264;
+            formatoVideo = EFormatoVideo.mp4;
             codecVideo = ECodecVideo.mpeg4;
             tamanyoVideo = ETamanyoVideo.ancho_alto;
             // ancho_alto keeps the source's width and height, so these two are not used.
