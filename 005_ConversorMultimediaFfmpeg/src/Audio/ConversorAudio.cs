@@ -101,15 +101,13 @@ namespace ConversorMultimediaFfmpeg.Audio
         {
             ProcessStartInfo unProcessStartInfo = new ProcessStartInfo();
             Process unProcess = null;
-            string strArgumentosFfmpeg;
             int codigoRetorno;
 
             // FFmpeg is looked for in the ffmpeg folder beside the program.
             unProcessStartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory +
                "\\\\ffmpeg\\\\ffmpeg.exe";
 
-            strArgumentosFfmpeg = CrearCadenaArgumentosFfmpeg(rutaFicheroOrigen, rutaFicheroDestino, opciones);
-            unProcessStartInfo.Arguments = strArgumentosFfmpeg;
+            unProcessStartInfo.Arguments = CrearCadenaArgumentosFfmpeg(rutaFicheroOrigen, rutaFicheroDestino, opciones);
             unProcessStartInfo.UseShellExecute = false;
             unProcessStartInfo.CreateNoWindow = true;
             using (unProcess = Process.Start(unProcessStartInfo))

@@ -183,15 +183,13 @@ namespace ConversorMultimediaFfmpeg.Video
         {
             ProcessStartInfo unProcessStartInfo = new ProcessStartInfo();
             Process unProcess = null;
-            string strArgumentosFfmpeg;
             int codigoRetorno;
 
             // FFmpeg is looked for in the ffmpeg folder beside the program.
             unProcessStartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory +
                 "\\\\ffmpeg\\\\ffmpeg.exe";
 
-            strArgumentosFfmpeg = CrearCadenaArgumentosFfmpeg(rutaFicheroOrigen, rutaFicheroDestino, opciones);
-            unProcessStartInfo.Arguments = strArgumentosFfmpeg;
+            unProcessStartInfo.Arguments = CrearCadenaArgumentosFfmpeg(rutaFicheroOrigen, rutaFicheroDestino, opciones);
             // UseShellExecute must be false for CreateNoWindow to hide the console window.
             unProcessStartInfo.UseShellExecute = false;
             unProcessStartInfo.CreateNoWindow = true;
