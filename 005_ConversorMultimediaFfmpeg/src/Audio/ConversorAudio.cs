@@ -131,7 +131,6 @@ namespace ConversorMultimediaFfmpeg.Audio
             string bitRate;
             string canales;
             string frecuenciaMuestreo;
-            string parametrosConversionFfmpeg;
 
             // This audio enum is separate from the video one and adds mmf, so the two do not
             // convert one-to-one.
@@ -194,10 +193,8 @@ namespace ConversorMultimediaFfmpeg.Audio
                     throw new Exception("La frecuencia de muestreo " + unasOpcionesConversion.frecuenciaMuestreo + " no está permitida");
             }
 
-            parametrosConversionFfmpeg = string.Format(kParametrosFfmpegConversionAudio, rutaFicheroOrigen, formatoAudio, bitRate,
+            return string.Format(kParametrosFfmpegConversionAudio, rutaFicheroOrigen, formatoAudio, bitRate,
                 canales == null ? "" : " -ac " + canales, frecuenciaMuestreo, rutaFicheroDestino);
-
-            return (parametrosConversionFfmpeg);
         }
 
         #endregion

@@ -218,7 +218,6 @@ namespace ConversorMultimediaFfmpeg.Video
             string bitRateAudio;
             string frecuenciaMuestreo;
             string canales;
-            string parametrosConversionFfmpeg;
 
             // The enum names differ from the FFmpeg muxer names, e.g. _3gp2 maps to "3g2" and
             // mpeg1 to "mpeg1video", so this mapping cannot use ToString.
@@ -366,11 +365,9 @@ namespace ConversorMultimediaFfmpeg.Video
                     throw new Exception("La frecuencia de muestreo " + unasOpcionesConversion.frecuenciaMuestreo + " no está permitida");
             }
 
-            parametrosConversionFfmpeg = string.Format(kParametrosConversionFfmpegVideo, rutaFicheroOrigen, formatoVideo,
+            return string.Format(kParametrosConversionFfmpegVideo, rutaFicheroOrigen, formatoVideo,
                 tamanyoVideo == null ? "" : " -s " + tamanyoVideo, frameRate == null ? "" : " -r " + frameRate,
                 canales == null ? "" : " -ac " + canales, frecuenciaMuestreo, formatoAudio, bitRateAudio, codecVideo, rutaFicheroDestino);
-
-            return (parametrosConversionFfmpeg);
         }
     }
 }
