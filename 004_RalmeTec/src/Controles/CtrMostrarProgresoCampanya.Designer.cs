@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using InTheHand.Net.Bluetooth;
 using RalmeTec.Datasets;
 using RalmeTec.Datasets.DsProgresoCampanyaTableAdapters;
 namespace RalmeTec.Controles
@@ -114,7 +115,7 @@ namespace RalmeTec.Controles
             DsProgresoCampanya.MODELODataTable modeloTT = new DsProgresoCampanya.MODELODataTable();
             
             /// Elemento de la colección.
-            if (((int)dispositivoBluetooth.ClassOfDevice.Device == 524) || ((int)dispositivoBluetooth.ClassOfDevice.Device == 516))
+            if ((dispositivoBluetooth.ClassOfDevice.Device == DeviceClass.SmartPhone) || (dispositivoBluetooth.ClassOfDevice.Device == DeviceClass.CellPhone))
             {
                 lvItem = new ListViewItem(dispositivoBluetooth.DeviceName, 0);
             }
@@ -228,7 +229,7 @@ namespace RalmeTec.Controles
 
                     if (dispositivoBluetooth.DeviceAddress == dispositivo.DeviceAddress)
                     {
-                        if (((int)dispositivoBluetooth.ClassOfDevice.Device == 524) || ((int)dispositivo.ClassOfDevice.Device == 516))
+                        if ((dispositivoBluetooth.ClassOfDevice.Device == DeviceClass.SmartPhone) || (dispositivo.ClassOfDevice.Device == DeviceClass.CellPhone))
                         {
                             switch (tipoProcesado)
                             {
@@ -404,7 +405,7 @@ namespace RalmeTec.Controles
                     resultadoTA.Fill(resultadoTT,
                         envioCampanya.IdCampanya,
                         contacto.DeviceAddress.ToString());
-                    if (((int)contacto.ClassOfDevice.Device == 524) || ((int)contacto.ClassOfDevice.Device == 516))
+                    if ((contacto.ClassOfDevice.Device == DeviceClass.SmartPhone) || (contacto.ClassOfDevice.Device == DeviceClass.CellPhone))
                     {
                         if (resultadoTT.Count > 0)
                         {
