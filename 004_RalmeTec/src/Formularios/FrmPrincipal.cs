@@ -480,9 +480,9 @@ namespace RalmeTec.Formularios
                                           drContactoLocal.ningunFormatoValido,
                                           drContactoLocal.error,
                                           descripcion,
-                                          (int)drContactoLocal.numeroIntentos,
+                                          drContactoLocal.numeroIntentos,
                                           drContactoLocal.timeout,
-                                          (int)drContactoLocal.numeroIntentosError);
+                                          drContactoLocal.numeroIntentosError);
                     drContactoLocal.enviadoACentral = true;
                 }
 
