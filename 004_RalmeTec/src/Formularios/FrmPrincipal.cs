@@ -1499,7 +1499,7 @@ namespace RalmeTec.Formularios
             // 864000000000 is the number of .NET ticks in a day and 2 × 10000000 is two seconds in
             // ticks. For example, Build 3 and Revision 1800 give 3 days plus 3600 seconds, so the
             // result is 4 January 2000 at 01:00.
-            DateTime dtFechaVersion = new DateTime(2000, 1, 1).AddTicks(version.Build * 864000000000 + version.Revision * 2L * 10000000);
+            DateTime dtFechaVersion = new DateTime(2000, 1, 1).AddTicks(version.Build * TimeSpan.TicksPerDay + version.Revision * 2L * TimeSpan.TicksPerSecond);
             MessageBox.Show("ZalleDex " + sFullVersion + "\n" + dtFechaVersion.ToShortDateString(), "Versión de ZalleDex");
             
         }
