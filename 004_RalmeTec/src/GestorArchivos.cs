@@ -45,7 +45,6 @@ namespace RalmeTec
             WebRequest request = null;
             WebResponse response = null;
             Stream stream = null;
-            StreamReader sr = null;
             FileStream fileStream = null;
             byte[] buffer = null;
             int length;
@@ -154,7 +153,6 @@ namespace RalmeTec
                 finally
                 {
                     // Cerrar las conexiones abiertas
-                    if (sr != null) { sr.Close(); }
                     // A stream that failed partway through copying is closed here together with
                     // its response. The partially written local file stays on disk.
                     if (stream != null) { stream.Close();}
