@@ -93,7 +93,6 @@ namespace RalmeTec.Formularios
             Int32 prioridadEntreElegidos;
             Int32 prioridadActual;
             Int32 idRecursoActual;
-            Int32 prioridadmenorFormato;
             EnvioCampanya.TipoArchivoEnvio tipoArchivoActual = EnvioCampanya.TipoArchivoEnvio.video;
 
             List<EnvioCampanya.ObjetoEnviable> retorno = new List<EnvioCampanya.ObjetoEnviable>();
@@ -108,7 +107,6 @@ namespace RalmeTec.Formularios
             // -1 marks "no candidate this pass". It is reset at the end of every iteration, so a
             // resource is never processed twice.
             idRecursoActual = -1;
-            prioridadmenorFormato = 1;
 
             // Saca los objetos enviables de cada recurso por orden de prioridad
             for (Int32 i = 0; i < 5; i++)
@@ -212,8 +210,6 @@ namespace RalmeTec.Formularios
                         objetoActual.tipoArchivo = tipoArchivoActual;
                         retorno.Add(objetoActual);
                     }
-
-                    prioridadmenorFormato++;
                 }
 
                 // Inicia las variables para la siguiente iteración
