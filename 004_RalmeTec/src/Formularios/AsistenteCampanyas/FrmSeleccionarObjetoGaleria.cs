@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using RalmeTec.Datasets;
 using RalmeTec.Datasets.DsSeleccionarObjetoGaleriaTableAdapters;
+using RalmeTec.Constantes.KEtiquetas;
 using System.Diagnostics;
 using System.IO;
 
@@ -132,7 +133,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
             {
                 case EObjetoMuestraGaleria.Video:
                     #region Videos
-                    this.Text = "Seleccionar vídeo de la galería";
+                    this.Text = EtqSeleccionarObjetoGaleria.kTituloMuestraVideo;
                     rejtaBaseRecursos.FillRecursosVideos(dsSeleccionarObjetoGaleria1.RECURSO);
                     listViewLista.Items.Clear();
                     foreach (DsSeleccionarObjetoGaleria.RECURSORow row in dsSeleccionarObjetoGaleria1.RECURSO)
@@ -148,13 +149,13 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                         listItem.Tag = row.idRecurso;
                         listViewLista.Items.Add(listItem);
                     }
-                    tlLblContaElementos.Text = String.Format("Videos: {0} elemento(s)", 
+                    tlLblContaElementos.Text = String.Format(EtqSeleccionarObjetoGaleria.kEtqContaVideos, 
                         dsSeleccionarObjetoGaleria1.RECURSO.Count);
                     #endregion
                     break;
                 case EObjetoMuestraGaleria.Audio:
                     #region Audio
-                    this.Text = "Seleccionar audio de la galería";
+                    this.Text = EtqSeleccionarObjetoGaleria.kTituloMuestraAudio;
                     rejtaBaseRecursos.FillRecursoAudio(dsSeleccionarObjetoGaleria1.RECURSO);
                     listViewLista.Items.Clear();
                     foreach (DsSeleccionarObjetoGaleria.RECURSORow row in dsSeleccionarObjetoGaleria1.RECURSO)
@@ -166,13 +167,13 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                         listItem.Tag = row.idRecurso;
                         listViewLista.Items.Add(listItem);
                     }
-                    tlLblContaElementos.Text = String.Format("Audios: {0} elemento(s)",
+                    tlLblContaElementos.Text = String.Format(EtqSeleccionarObjetoGaleria.kEtqContaAudios,
                     dsSeleccionarObjetoGaleria1.RECURSO.Count);
                     #endregion
                     break;
                 case EObjetoMuestraGaleria.Imagen:
                     #region Imagen
-                    this.Text = "Seleccionar imagen de la galería";
+                    this.Text = EtqSeleccionarObjetoGaleria.kTituloMuestraImagen;
                     rejtaBaseRecursos.FillRecursoImagen(dsSeleccionarObjetoGaleria1.RECURSO);
                     listViewLista.Items.Clear();
                     foreach (DsSeleccionarObjetoGaleria.RECURSORow row in dsSeleccionarObjetoGaleria1.RECURSO)
@@ -184,13 +185,13 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                         listItem.Tag = row.idRecurso;
                         listViewLista.Items.Add(listItem);                    
                     }
-                    tlLblContaElementos.Text = String.Format("Imágenes: {0} elemento(s)",
+                    tlLblContaElementos.Text = String.Format(EtqSeleccionarObjetoGaleria.kEtqContaImagenes,
                    dsSeleccionarObjetoGaleria1.RECURSO.Count);
                     #endregion
                     break;
                 case EObjetoMuestraGaleria.Texto:
                     #region Texto
-                    this.Text = "Seleccionar texto de la galería";
+                    this.Text = EtqSeleccionarObjetoGaleria.kTituloMuestraTexto;
                     rejtaBaseRecursos.FillRecursoTexto(dsSeleccionarObjetoGaleria1.RECURSO);
                     listViewLista.Items.Clear();
                     foreach (DsSeleccionarObjetoGaleria.RECURSORow row in dsSeleccionarObjetoGaleria1.RECURSO)
@@ -202,13 +203,13 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                         listItem.Tag = row.idRecurso;
                         listViewLista.Items.Add(listItem);
                     }
-                    tlLblContaElementos.Text = String.Format("Textos: {0} elemento(s)",
+                    tlLblContaElementos.Text = String.Format(EtqSeleccionarObjetoGaleria.kEtqContaTextos,
                     dsSeleccionarObjetoGaleria1.RECURSO.Count);
                     #endregion
                     break;
                 case EObjetoMuestraGaleria.Java:
                     #region Java
-                    this.Text = "Seleccionar java de la galería";
+                    this.Text = EtqSeleccionarObjetoGaleria.kTituloMuestraJava;
                     rejtaBaseRecursos.FillAplicacionJava(dsSeleccionarObjetoGaleria1.RECURSO);
                     listViewLista.Items.Clear();
                     foreach (DsSeleccionarObjetoGaleria.RECURSORow row in dsSeleccionarObjetoGaleria1.RECURSO)
@@ -220,13 +221,13 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                         listItem.Tag = row.idRecurso;
                         listViewLista.Items.Add(listItem);
                     }
-                    tlLblContaElementos.Text = String.Format("Javas: {0} elemento(s)",
+                    tlLblContaElementos.Text = String.Format(EtqSeleccionarObjetoGaleria.kEtqContaJavas,
                     dsSeleccionarObjetoGaleria1.RECURSO.Count);
                     #endregion
                     break;
                 case EObjetoMuestraGaleria.Todos:
                     #region Todos
-                    this.Text = "Seleccionar objeto de la galería";
+                    this.Text = EtqSeleccionarObjetoGaleria.kTituloMuestraTodo;
                     // This mode fills its own table instead of RECURSO. RECURSO keeps the rows of
                     // the last single-type load, so lookups by id try RECURSO first and then this
                     // table.
@@ -246,7 +247,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                         listItem.Tag = row.idRecurso;
                         listViewLista.Items.Add(listItem);
                     }
-                    tlLblContaElementos.Text = String.Format("Objetos: {0} elemento(s)",
+                    tlLblContaElementos.Text = String.Format(EtqSeleccionarObjetoGaleria.kEtqContaTodos,
                   dtTodosRecursos.Count);
                     #endregion
                     break;
