@@ -127,14 +127,14 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
         /// <param name="tipoObjetoMuestra">Tipo de objetos que serán mostrados</param>
         private void ActualizaListaQueSeMuestra(EObjetoMuestraGaleria tipoObjetoMuestra)
         {
-            RECURSOTableAdapter rejtaBaseRecursos = new RECURSOTableAdapter();
+            RECURSOTableAdapter adaptadorRecursos = new RECURSOTableAdapter();
             ListViewItem listItem = null;
             switch (tipoObjetoMuestra)
             {
                 case EObjetoMuestraGaleria.Video:
                     #region Videos
                     this.Text = EtqSeleccionarObjetoGaleria.kTituloMuestraVideo;
-                    rejtaBaseRecursos.FillRecursosVideos(dsSeleccionarObjetoGaleria1.RECURSO);
+                    adaptadorRecursos.FillRecursosVideos(dsSeleccionarObjetoGaleria1.RECURSO);
                     listViewLista.Items.Clear();
                     foreach (DsSeleccionarObjetoGaleria.RECURSORow row in dsSeleccionarObjetoGaleria1.RECURSO)
                     {
@@ -156,7 +156,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                 case EObjetoMuestraGaleria.Audio:
                     #region Audio
                     this.Text = EtqSeleccionarObjetoGaleria.kTituloMuestraAudio;
-                    rejtaBaseRecursos.FillRecursoAudio(dsSeleccionarObjetoGaleria1.RECURSO);
+                    adaptadorRecursos.FillRecursoAudio(dsSeleccionarObjetoGaleria1.RECURSO);
                     listViewLista.Items.Clear();
                     foreach (DsSeleccionarObjetoGaleria.RECURSORow row in dsSeleccionarObjetoGaleria1.RECURSO)
                     {
@@ -174,7 +174,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                 case EObjetoMuestraGaleria.Imagen:
                     #region Imagen
                     this.Text = EtqSeleccionarObjetoGaleria.kTituloMuestraImagen;
-                    rejtaBaseRecursos.FillRecursoImagen(dsSeleccionarObjetoGaleria1.RECURSO);
+                    adaptadorRecursos.FillRecursoImagen(dsSeleccionarObjetoGaleria1.RECURSO);
                     listViewLista.Items.Clear();
                     foreach (DsSeleccionarObjetoGaleria.RECURSORow row in dsSeleccionarObjetoGaleria1.RECURSO)
                     {
@@ -192,7 +192,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                 case EObjetoMuestraGaleria.Texto:
                     #region Texto
                     this.Text = EtqSeleccionarObjetoGaleria.kTituloMuestraTexto;
-                    rejtaBaseRecursos.FillRecursoTexto(dsSeleccionarObjetoGaleria1.RECURSO);
+                    adaptadorRecursos.FillRecursoTexto(dsSeleccionarObjetoGaleria1.RECURSO);
                     listViewLista.Items.Clear();
                     foreach (DsSeleccionarObjetoGaleria.RECURSORow row in dsSeleccionarObjetoGaleria1.RECURSO)
                     {
@@ -210,7 +210,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                 case EObjetoMuestraGaleria.Java:
                     #region Java
                     this.Text = EtqSeleccionarObjetoGaleria.kTituloMuestraJava;
-                    rejtaBaseRecursos.FillAplicacionJava(dsSeleccionarObjetoGaleria1.RECURSO);
+                    adaptadorRecursos.FillAplicacionJava(dsSeleccionarObjetoGaleria1.RECURSO);
                     listViewLista.Items.Clear();
                     foreach (DsSeleccionarObjetoGaleria.RECURSORow row in dsSeleccionarObjetoGaleria1.RECURSO)
                     {
@@ -231,9 +231,9 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                     // This mode fills its own table instead of RECURSO. RECURSO keeps the rows of
                     // the last single-type load, so lookups by id try RECURSO first and then this
                     // table.
-                    TODOS_RECURSOSTableAdapter rejTodosRecursos = new TODOS_RECURSOSTableAdapter();
+                    TODOS_RECURSOSTableAdapter adaptadorTodosRecursos = new TODOS_RECURSOSTableAdapter();
                     dtTodosRecursos = new DsSeleccionarObjetoGaleria.TODOS_RECURSOSDataTable();
-                    rejTodosRecursos.FillTodosRecursos(dtTodosRecursos);
+                    adaptadorTodosRecursos.FillTodosRecursos(dtTodosRecursos);
                     listViewLista.Items.Clear();
                     foreach (DsSeleccionarObjetoGaleria.TODOS_RECURSOSRow row in dtTodosRecursos)
                     {
@@ -434,7 +434,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
         private void listViewLista_DoubleClick(object sender, EventArgs e)
         {
             int idRecurso;
-            FORMATOS_RECURSOSTableAdapter rejtFormatosRecursos = null;
+            FORMATOS_RECURSOSTableAdapter adaptadorFormatosRecursos = null;
             DsSeleccionarObjetoGaleria.RECURSORow rowRecurso = null;
 
             DsSeleccionarObjetoGaleria.TODOS_RECURSOSRow rowTodosRecursos = null;
@@ -464,7 +464,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                     {
                         rutaRecursoSinExtension = rowRecurso.rutaFichero;
                     }
-                    rejtFormatosRecursos = new FORMATOS_RECURSOSTableAdapter();
+                    adaptadorFormatosRecursos = new FORMATOS_RECURSOSTableAdapter();
                     // The cascade below treats Count == 0 as "not found in this table", so the
                     // table must start empty before the first fill.
                     dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS.Clear();
@@ -473,39 +473,39 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                     switch (tipoObjetoMuestra)
                     {
                         case EObjetoMuestraGaleria.Audio:
-                            rejtFormatosRecursos.FillRecursoAudio(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
+                            adaptadorFormatosRecursos.FillRecursoAudio(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
                             break;
                         case EObjetoMuestraGaleria.Imagen:
-                            rejtFormatosRecursos.FillRecursoImagen(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
+                            adaptadorFormatosRecursos.FillRecursoImagen(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
                             break;
                         case EObjetoMuestraGaleria.Java:
-                            rejtFormatosRecursos.FillAplicacionJava(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
+                            adaptadorFormatosRecursos.FillAplicacionJava(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
                             break;
                         case EObjetoMuestraGaleria.Texto:
-                            rejtFormatosRecursos.FillRecursoTexto(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
+                            adaptadorFormatosRecursos.FillRecursoTexto(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
                             break;
                         case EObjetoMuestraGaleria.Video:
-                            rejtFormatosRecursos.FillFormatosVideo(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
+                            adaptadorFormatosRecursos.FillFormatosVideo(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
                             break;
                         default: //d: en caso de que se quieran mostrar todos los objetos, buscamos en todas las tablas hasta encontrar.
 
                             //b: Buscamos primero en audio si hay algún recurso de este tipo.
-                            rejtFormatosRecursos.FillRecursoAudio(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
+                            adaptadorFormatosRecursos.FillRecursoAudio(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
                             if (dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS.Count == 0)
                             {
                                 //c: Se repite la búsqueda en el caso de si no se había encontrado esta vez.
-                                rejtFormatosRecursos.FillRecursoImagen(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
+                                adaptadorFormatosRecursos.FillRecursoImagen(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
                                 if (dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS.Count == 0)
                                 {
                                     // Only this branch can set esJava. In a single-type view, Java
                                     // is detected from tipoObjetoMuestra instead.
-                                    rejtFormatosRecursos.FillAplicacionJava(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
+                                    adaptadorFormatosRecursos.FillAplicacionJava(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
                                     if (dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS.Count == 0)
                                     {
-                                        rejtFormatosRecursos.FillRecursoTexto(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
+                                        adaptadorFormatosRecursos.FillRecursoTexto(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
                                         if (dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS.Count == 0)
                                         {
-                                            rejtFormatosRecursos.FillFormatosVideo(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
+                                            adaptadorFormatosRecursos.FillFormatosVideo(dsSeleccionarObjetoGaleria1.FORMATOS_RECURSOS, idRecurso);
                                         }
                                     }
                                     else
