@@ -365,9 +365,9 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
         /// Clears only the resource id. The priority stays in the row and in the combo, so the
         /// other types' priorities stay a permutation of 1..5.
         /// </summary>
-        private void DesactivarYDesasignarRecurso(ETipoRecurso recursoActivado)
+        private void DesactivarYDesasignarRecurso(ETipoRecurso recursoDesactivado)
         {
-            switch (recursoActivado)
+            switch (recursoDesactivado)
             {
                 case ETipoRecurso.Audio:
                     // DBNull is the value that FrmAsistente2_Load tests to decide whether a type
@@ -407,7 +407,7 @@ namespace RalmeTec.Formularios.AsistenteCampanyas
                     this.toolTip1.SetToolTip(this.txtBoxVideo, "");
                     break;
                 default:
-                    throw new Exception("El tipo de recurso"+recursoActivado+" no está implementado para ser activado");    
+                    throw new Exception("El tipo de recurso"+recursoDesactivado+" no está implementado para ser activado");    
             }
         }
 
