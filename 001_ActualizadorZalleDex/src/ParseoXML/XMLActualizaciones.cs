@@ -109,7 +109,7 @@ namespace ActualizadorZalleDex.ParseoXML
                 {
                     // Only a top-level node named "xml" is read. The XML declaration has the same
                     // name but no children, so it adds nothing. Any other root yields empty maps.
-                    case "xml":
+                    case kConstantesParseoXML.kEtqRaiz:
                         this.CargarAccionesAplicaciones(nodoNivel0Xml, rutaRaiz);
                         break;
                 }
@@ -137,7 +137,7 @@ namespace ActualizadorZalleDex.ParseoXML
 
                 // Only the exact, case-sensitive value "Si" enables deletion; a missing or other
                 // value means false.
-                if ((nodoApp.Attributes["borrarOtros"] != null) && (nodoApp.Attributes["borrarOtros"].Value == "Si"))
+                if ((nodoApp.Attributes[kConstantesParseoXML.kAtribBorrarOtrosFichero] != null) && (nodoApp.Attributes[kConstantesParseoXML.kAtribBorrarOtrosFichero].Value == kConstantesParseoXML.kValorAtribBorrarTrue))
                 {
                     borrarOtros = true;
                 }
@@ -185,7 +185,7 @@ namespace ActualizadorZalleDex.ParseoXML
             {                
                 switch (nodoApp.Name)
                 {
-                    case "procesoSensible":
+                    case kConstantesParseoXML.kEtqProcSensible:
                         if (!this.listaAplicacionesProcesosSensibles.ContainsKey(nombreAplicacion))
                         {
                             this.listaAplicacionesProcesosSensibles.Add(nombreAplicacion, nodoApp.InnerText);
@@ -195,25 +195,25 @@ namespace ActualizadorZalleDex.ParseoXML
                             this.listaAplicacionesProcesosSensibles[nombreAplicacion] = nodoApp.InnerText;
                         }
                         break;
-                    case "accion":
+                    case kConstantesParseoXML.kEtqAccion:
                         unaAccion = new AccionActualizacion();
                         // Added before loading, so if CargarAccion throws, the partly filled
                         // action is already in the list.
                         this.listaAplicacionesYAcciones[nombreAplicacion].Add(unaAccion);
                         unaAccion.CargarAccion(nodoApp, rutaRaiz);
                         break;
-                    case "fichero":
+                    case kConstantesParseoXML.kEtqFicheroContenido:
                         // <fichero destino="PruebaService/testZalleDex.xml">
                         //      <root>
                         //          <nombre>test</nombre>                   
                         //      </root>
                         // </fichero>
 
-                        rutaTempComp = this.kConst.kDirectorioTemporales + nodoApp.Attributes["destino"].Value;                        
+                        rutaTempComp = this.kConst.kDirectorioTemporales + nodoApp.Attributes[kConstantesParseoXML.kAtribFicheroDestino].Value;                        
                         // destino is required and is appended to the base as is, with no separator
                         // added. For example, a base ending in "\\" plus
                         // "PruebaService/testZalleDex.xml" gives a path under that base.
-                        rutaLocComp = this.kConst.kDirectorioRaiz + nodoApp.Attributes["destino"].Value;
+                        rutaLocComp = this.kConst.kDirectorioRaiz + nodoApp.Attributes[kConstantesParseoXML.kAtribFicheroDestino].Value;
 
                         // El destino debe quedar dentro de los directorios de trabajo
                         if (!RutaContenidaEn(this.kConst.kDirectorioTemporales, rutaTempComp) ||
