@@ -293,9 +293,9 @@ namespace ActualizadorZalleDex
         private void BorrarArchivosNoDefinidosRecursivo(String rutaDirectorio, List<AccionActualizacion> listaAcciones, String procesoSensible)
         {
 
-            String[] array = Directory.GetFiles(rutaDirectorio);
+            String[] archivos = Directory.GetFiles(rutaDirectorio);
             String[] arrayDirectorios = Directory.GetDirectories(rutaDirectorio);
-            foreach (String archivo in array)
+            foreach (String archivo in archivos)
             {
                 if ((!EstaRutaDefinida(archivo, listaAcciones)) && (!Procesos.ProcesoEnEjecucion(procesoSensible)))
                 {
