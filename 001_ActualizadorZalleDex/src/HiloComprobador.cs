@@ -384,7 +384,7 @@ namespace ActualizadorZalleDex
         {
             String rutaFicheroDestino;
             String rutaFicheroTemporal;
-            String MD5Expediente;
+            String MD5Fichero;
             Boolean accionNecesaria;
 
             switch (unaAccion.tipoAccion)
@@ -401,8 +401,8 @@ namespace ActualizadorZalleDex
                         //1.- Comprobar archivo destino
                         if (File.Exists(rutaFicheroDestino))
                         {
-                            MD5Expediente = UtilidadMD5.CalcularStringHexadecimal(UtilidadMD5.CalcularCodigoMD5(rutaFicheroDestino));
-                            if (UtilidadMD5.SonIgualesMD5(MD5Expediente, unaAccion.claveMD5))
+                            MD5Fichero = UtilidadMD5.CalcularStringHexadecimal(UtilidadMD5.CalcularCodigoMD5(rutaFicheroDestino));
+                            if (UtilidadMD5.SonIgualesMD5(MD5Fichero, unaAccion.claveMD5))
                             {
                                 accionNecesaria = false;
                             }
@@ -414,8 +414,8 @@ namespace ActualizadorZalleDex
                         //2.- Comprobar archivo temporal si existe acción pendiente
                         else if (File.Exists(rutaFicheroTemporal))
                         {
-                            MD5Expediente = UtilidadMD5.CalcularStringHexadecimal(UtilidadMD5.CalcularCodigoMD5(rutaFicheroTemporal));
-                            if (UtilidadMD5.SonIgualesMD5(MD5Expediente, unaAccion.claveMD5))
+                            MD5Fichero = UtilidadMD5.CalcularStringHexadecimal(UtilidadMD5.CalcularCodigoMD5(rutaFicheroTemporal));
+                            if (UtilidadMD5.SonIgualesMD5(MD5Fichero, unaAccion.claveMD5))
                             {
                                 accionNecesaria = false;
                                 if (!accionesPendientes.ContainsKey(aplicacion))
