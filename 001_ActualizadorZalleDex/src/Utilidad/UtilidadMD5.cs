@@ -10,7 +10,6 @@ namespace ActualizadorZalleDex.Utilidad
         public static byte[] CalcularCodigoMD5(string rutaFichero)
         {
             MD5 generadorMD5 = null;
-            byte[] md5Hash = null;
             FileStream fichero = null;
 
             try
@@ -24,9 +23,7 @@ namespace ActualizadorZalleDex.Utilidad
                 
                 fichero = new System.IO.FileStream(rutaFichero, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 
-                md5Hash = generadorMD5.ComputeHash(fichero);
-                
-                return md5Hash;
+                return generadorMD5.ComputeHash(fichero);
             }
             catch (Exception e)
             {
