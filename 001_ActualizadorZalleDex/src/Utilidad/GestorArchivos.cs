@@ -36,7 +36,6 @@ namespace ActualizadorZalleDex.Utilidad
             string directorioDestino;
             byte[] buffer = null;
             int tamLeido;
-            StreamReader streamRespuesta = null;
             int numIntentos = 0;
 
             if (ProtocoloSoportado(uriOrigen))
@@ -131,10 +130,6 @@ namespace ActualizadorZalleDex.Utilidad
                 }
                 finally
                 {
-                    if (streamRespuesta != null)
-                    {
-                        streamRespuesta.Close();
-                    }
                     if (streamOrigen != null)
                     {
                         streamOrigen.Close();
