@@ -179,18 +179,18 @@ namespace ActualizadorZalleDex.Utilidad
         }
         private static bool ProtocoloSeguro(string uri)
         {
-            bool soportado = false;
+            bool seguro = false;
 
             foreach (string protocolo in listaProtocolosSeguros)
             {
                 if (uri.StartsWith(protocolo))
                 {
-                    soportado = true;
+                    seguro = true;
                     break;
                 }
             }
 
-            return soportado;
+            return seguro;
         }
     }
 }
